@@ -61,6 +61,10 @@ namespace MADIe
 		public const string PROGRAMMING_FILE_EXTENSION					= ".woh";
 		public const string USB_PROGRAMMING_FOLDER_NAME					= "MADIeProgrammingFiles";
         public const string DEFAULT_UNIT_IP                     		= "169.254.1.1";
+        /// <summary>
+        /// UDP port on which units announce themselves (their tsEthernetInfo) for UnitDiscovery.
+        /// </summary>
+        public const int UNIT_DISCOVERY_UDP_PORT						= 9761;
         public const string VERSION_INVALID                     		= "N/A";
         public const string VERSION_INVALID_ZEROS						= "00.00";
 

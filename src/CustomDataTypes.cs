@@ -10,8 +10,6 @@ namespace MADIe
 	//******************************************************************************************
 	//LogUpdate Events
 	//******************************************************************************************
-	public delegate void LogUpdateEventHandler(LogUpdateEventArgs e);
-
   
     
 
@@ -119,6 +117,123 @@ namespace MADIe
         public byte[] ReservedE;
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = 256)]
         public byte[] ReservedF;
+    }
+
+    /// <summary>
+    /// The unit's meter settings, ten bytes. Scale is a teMeterScales, the two ballistics are
+    /// teMeterBallistics, MeteringPoint is a teMeteringPoint; the limits and the reference are
+    /// negative dB values.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct tsMeterConfig
+    {
+        public byte Scale;
+        public byte FloatBallistic;
+        public byte BarBallistic;
+        public sbyte Reference;
+        public sbyte TopMidLimit;
+        public sbyte BotMidLimit;
+        public byte TopColorIndx;
+        public byte MidColorIndx;
+        public byte BottomColorIndx;
+        public byte MeteringPoint;
+    }
+
+    /// <summary>
+    /// One of a preset's eight monitor slots: the input channel (0..63), its outputs
+    /// (teOutputAssignments), its trim (teChannelTrimLimits, MUTE_TRIM_LEVEL for mute) and its
+    /// lock (teChannelLock).
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct tsMonitorSlot
+    {
+        public byte Channel;
+        public byte Output;
+        public sbyte Trim;
+        public byte Lock;
+    }
+
+    /// <summary>
+    /// 68 bytes: name 19, reserved 13, eight monitor slots of 4 bytes and reserved 4.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct tsPreset
+    {
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = NvRamConstants.PRESET_NAME_NUM_BYTES)]
+        public byte[] Name;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = NvRamConstants.PRESET_RESERVED_A_NUM_BYTES)]
+        public byte[] ReservedA;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = NvRamConstants.NUM_MONITOR_SLOTS)]
+        public tsMonitorSlot[] MonitorSlot;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = NvRamConstants.PRESET_RESERVED_B_NUM_BYTES)]
+        public byte[] ReservedB;
+
+        /// <summary>
+        /// An empty preset whose arrays have their full lengths, as marshalling needs them.
+        /// </summary>
+        public static tsPreset Create()
+        {
+            tsPreset item = new tsPreset();
+
+            item.Name = new byte[NvRamConstants.PRESET_NAME_NUM_BYTES];
+            item.ReservedA = new byte[NvRamConstants.PRESET_RESERVED_A_NUM_BYTES];
+            item.MonitorSlot = new tsMonitorSlot[NvRamConstants.NUM_MONITOR_SLOTS];
+            item.ReservedB = new byte[NvRamConstants.PRESET_RESERVED_B_NUM_BYTES];
+            return item;
+        }
+
+        /// <summary>
+        /// By content, so that a preset read from a unit or a file equals Create() while empty.
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            if (!(obj is tsPreset))
+                return false;
+            tsPreset other = (tsPreset)obj;
+            return SameItems(Name, other.Name) && SameItems(ReservedA, other.ReservedA)
+                && SameItems(MonitorSlot, other.MonitorSlot) && SameItems(ReservedB, other.ReservedB);
+        }
+
+        private static bool SameItems<T>(T[] a, T[] b)
+        {
+            return a == b || (a != null && b != null && System.Linq.Enumerable.SequenceEqual(a, b));
+        }
+
+        public override int GetHashCode()
+        {
+            return Name == null ? 0 : Name[0];
+        }
+    }
+
+    /// <summary>
+    /// The unit's settings, 1864 bytes: 29 bytes of options and meter settings, the channel
+    /// names (64 channels x 2 lines x 12 bytes) and reserved bytes.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct tsUnitConfig
+    {
+        public UInt16 NvRamVersion;
+        public byte PreviouslyUsedA;
+        public byte LockoutFlags;
+        public byte LastPresetNum;
+        public byte SpeakerMute;
+        public byte InputSelect;
+        public byte ChannelSelectMode;
+        public byte OutputReclock;
+        public byte AudioDelay;
+        public byte AnalogOutput;
+        public byte LeftScreenBrightness;
+        public byte RightScreenBrightness;
+        public UInt16 ScreenSaverTime;
+        public byte TcOptions;
+        public sbyte TcBass;
+        public sbyte TcTreble;
+        public byte TcLowCut;
+        public tsMeterConfig MeterConfig;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = ChannelNameConstants.NumMadiInputChannels * ChannelNameConstants.ChannelNameNumLines * ChannelNameConstants.ChannelNameTotalNumBytesPerLine)]
+        public byte[] ChannelName;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 299)]
+        public byte[] Reserved;
     }
 
     public struct tsPresetNames

@@ -30,7 +30,7 @@ namespace MADIe
 		{
 			if (_filename == null)
 			{
-				string		dirPath		= Path.Combine(Path.GetPathRoot(Environment.SystemDirectory), "Ralvoria\\MADIe", "User");
+				string		dirPath		= Path.Combine(Path.GetPathRoot(Environment.SystemDirectory + Path.DirectorySeparatorChar), "Ralvoria\\MADIe", "User");
 				string		filePrefix	= "Ralvoria_AMP1-MADIe_Update_Log " + "_" + DateTime.Now.ToString("yyyyMMdd") + "_";
 				ArrayList	files		= null;
 				string		checkFiles	= filePrefix + "*.txt";
@@ -106,7 +106,7 @@ namespace MADIe
 		/// </summary>
 		public void DeleteOldLogs()
 		{
-            string      dirPath = Path.Combine(Path.GetPathRoot(Environment.SystemDirectory), "Ralvoria\\MADIe", "User");
+            string      dirPath = Path.Combine(Path.GetPathRoot(Environment.SystemDirectory + Path.DirectorySeparatorChar), "Ralvoria\\MADIe", "User");
 			ArrayList	filesArr = null;
 			DialogResult	DR;
 			int			nDelete = 0;
