@@ -425,6 +425,14 @@ namespace MADIe.Controls
         /// </summary>
         private void SetupColorBoundaries( string scale )
         {
+            // Mono's DomainUpDown keeps its selected index through Items.Clear() and then fails on
+            // the next selection, so the lists are first left with none, their handlers detached.
+            this.udTopMidLimit.SelectedItemChanged -= this.udTopMidLimit_SelectedItemChanged;
+            this.udBotMidLimit.SelectedItemChanged -= this.udBotMidLimit_SelectedItemChanged;
+            this.udTopMidLimit.SelectedIndex = -1;
+            this.udBotMidLimit.SelectedIndex = -1;
+            this.udTopMidLimit.SelectedItemChanged += this.udTopMidLimit_SelectedItemChanged;
+            this.udBotMidLimit.SelectedItemChanged += this.udBotMidLimit_SelectedItemChanged;
             this.udTopMidLimit.Items.Clear();
             this.udBotMidLimit.Items.Clear();
             for ( int i = 0; i < this.dsLM.Segment.Count; i++ )
