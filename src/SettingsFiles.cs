@@ -67,7 +67,7 @@ namespace MADIe
         public static string ProgramRootPath
         {
             // Root of the system drive, e.g. C:\Ralvoria\MADIe when Windows sits on C.
-            get { return Path.Combine(Path.GetPathRoot(Environment.SystemDirectory), "Ralvoria\\MADIe"); }
+            get { return Path.Combine(Path.GetPathRoot(Environment.SystemDirectory + Path.DirectorySeparatorChar), "Ralvoria\\MADIe"); }
         }
 
         /// <summary>
@@ -129,7 +129,7 @@ namespace MADIe
 
         public string SavePath
         {
-            get { return Path.Combine(Path.GetPathRoot(Environment.SystemDirectory), "Ralvoria\\MADIe", this._filePath); }
+            get { return Path.Combine(Path.GetPathRoot(Environment.SystemDirectory + Path.DirectorySeparatorChar), "Ralvoria\\MADIe", this._filePath); }
         }
 
         /// <summary>
