@@ -691,7 +691,7 @@ namespace MADIe
                 UInt32 trialIp = BitConverter.ToUInt32(ConfDialog.IPBytes, 0);
                 UInt32 trialMask = BitConverter.ToUInt32(ConfDialog.MaskBytes, 0);
                 UInt32 trialSubnet = trialIp & trialMask;
-                string matchingIp = CheckSubnetForLocalMatch(trialSubnet);
+                System.Net.IPAddress matchingIp = CheckSubnetForLocalMatch(trialSubnet);
                 // No local adapter is on that subnet. The user can still go ahead after being
                 // warned that contact with the unit may be lost.
                 if (null == matchingIp)

@@ -133,7 +133,7 @@ namespace MADIe
         /// <returns></returns>
         private bool SaveFacilityConfig()
         {
-            string ExistingFacilityConfigSearchString = System.IO.Path.Combine(System.IO.Path.GetPathRoot(Environment.SystemDirectory), "Ralvoria\\MADIe", "FacilityConfig", "MADIe_Custom_Facility_Settings_*.wmfs");
+            string ExistingFacilityConfigSearchString = System.IO.Path.Combine(System.IO.Path.GetPathRoot(Environment.SystemDirectory + Path.DirectorySeparatorChar), "Ralvoria\\MADIe", "FacilityConfig", "MADIe_Custom_Facility_Settings_*.wmfs");
             string FacilityConfigPath = null;
             bool ReturnError = false;
             const string FacilityConfigFileName = "MADIe_Custom_Facility_Settings_V03.01.wmfs"; // Update the file version number here.
@@ -147,7 +147,7 @@ namespace MADIe
                 // exists now, whatever its version suffix.
                 FacilityConfigPath = TheFileManager.getLocalFacilityConfigFileNameByLookup(ExistingFacilityConfigSearchString);
 
-                FullFacilityConfigFileName = System.IO.Path.Combine(System.IO.Path.GetPathRoot(Environment.SystemDirectory), "Ralvoria\\MADIe", "FacilityConfig", FacilityConfigFileName);
+                FullFacilityConfigFileName = System.IO.Path.Combine(System.IO.Path.GetPathRoot(Environment.SystemDirectory + Path.DirectorySeparatorChar), "Ralvoria\\MADIe", "FacilityConfig", FacilityConfigFileName);
 
                 // Without mfNvRamStruct, nothing is deleted or written and the method returns
                 // false.
@@ -293,8 +293,8 @@ namespace MADIe
         private LoadFacilityConfigResult LoadFacilityConfig()
         {
             // Expected FC file and path.  The "*" is meant to be a file version wildcard to allow a FC settings file to be upgraded without breaking anything.
-            string ExpectedFcPath = System.IO.Path.Combine(System.IO.Path.GetPathRoot(Environment.SystemDirectory), "Ralvoria\\MADIe", "FacilityConfig", "MADIe_Custom_Facility_Settings_*.wmfs");
-            string FcSearchPath = System.IO.Path.Combine(System.IO.Path.GetPathRoot(Environment.SystemDirectory), "Ralvoria\\MADIe", "FacilityConfig");
+            string ExpectedFcPath = System.IO.Path.Combine(System.IO.Path.GetPathRoot(Environment.SystemDirectory + Path.DirectorySeparatorChar), "Ralvoria\\MADIe", "FacilityConfig", "MADIe_Custom_Facility_Settings_*.wmfs");
+            string FcSearchPath = System.IO.Path.Combine(System.IO.Path.GetPathRoot(Environment.SystemDirectory + Path.DirectorySeparatorChar), "Ralvoria\\MADIe", "FacilityConfig");
 
             string FcPathAndName = null;
             SettingsFiles TheSettingsFiles = new SettingsFiles();
@@ -369,7 +369,7 @@ namespace MADIe
         /// <returns></returns>
         private LoadFacilityConfigResult LoadFacilityBackupConfig()
         {
-            string FacilityConfigPath = System.IO.Path.Combine(System.IO.Path.GetPathRoot(Environment.SystemDirectory), "Ralvoria\\MADIe", "FacilityConfig", "MADIe_Default_Facility_Settings_*.wmfs");
+            string FacilityConfigPath = System.IO.Path.Combine(System.IO.Path.GetPathRoot(Environment.SystemDirectory + Path.DirectorySeparatorChar), "Ralvoria\\MADIe", "FacilityConfig", "MADIe_Default_Facility_Settings_*.wmfs");
             string FcDefaultPath = null;
             SettingsFiles TheSettingsFiles = new SettingsFiles();
 
@@ -423,7 +423,7 @@ namespace MADIe
             }
             
             // If we made it this far, bail on the default file and try to create a new one.
-            DeleteFacilityConfigFiles(System.IO.Path.Combine(System.IO.Path.GetPathRoot(Environment.SystemDirectory), "Ralvoria\\MADIe", "FacilityConfig"), "MADIe_Default_Facility_Settings_*.wmfs");
+            DeleteFacilityConfigFiles(System.IO.Path.Combine(System.IO.Path.GetPathRoot(Environment.SystemDirectory + Path.DirectorySeparatorChar), "Ralvoria\\MADIe", "FacilityConfig"), "MADIe_Default_Facility_Settings_*.wmfs");
             // This is reached when no default file is found or it fails to load. The default files
             // are removed and then rebuilt from whatever the controls currently hold.
             return CreateFacilityConfig();
@@ -464,7 +464,7 @@ namespace MADIe
 
                 TheUserSettingsStruct.UnitConfig = TheNvData.nvRam.UnitConfig;
 
-                FileName = System.IO.Path.Combine(System.IO.Path.GetPathRoot(Environment.SystemDirectory), "Ralvoria\\MADIe", "FacilityConfig", "MADIe_Default_Facility_Settings_V03.01.wmfs"); // Update file version here.
+                FileName = System.IO.Path.Combine(System.IO.Path.GetPathRoot(Environment.SystemDirectory + Path.DirectorySeparatorChar), "Ralvoria\\MADIe", "FacilityConfig", "MADIe_Default_Facility_Settings_V03.01.wmfs"); // Update file version here.
                 string TheFileName = TheFileObject.getProgrammingFileName(SettingsFiles.fileTypes.PICSettingsFacility);
 
                 byte[] TheSettingsFileData = nvBytes.StructToBytes(TheUserSettingsStruct);
@@ -553,7 +553,7 @@ namespace MADIe
         /// <param name="e"></param>
         private void btnResetFacilityConfig_Click(object sender, EventArgs e)
         {
-            string FcSearchPath = System.IO.Path.Combine(System.IO.Path.GetPathRoot(Environment.SystemDirectory), "Ralvoria\\MADIe", "FacilityConfig");
+            string FcSearchPath = System.IO.Path.Combine(System.IO.Path.GetPathRoot(Environment.SystemDirectory + Path.DirectorySeparatorChar), "Ralvoria\\MADIe", "FacilityConfig");
             LoadFacilityConfigResult LoadResult;
 
             // Custom files go first, so the Custom copy made from the default is the only one left
@@ -816,7 +816,7 @@ namespace MADIe
                         "Unresponsive Unit", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 // Unless the unit is in boot mode, the application is running.
-                else if (teUnitMode.UNIT_MODE_BOOT != SelectedUnitMode)
+                else if (teUnitMode.UNIT_MODE_BOOTLOAD != SelectedUnitMode)
                 {
                     //-------------------------------------------------------------------
                     // Retrieve current unit details

@@ -142,7 +142,7 @@ namespace MADIe
             this.Logging.DeleteOldLogs();
             this.DoUnitsListRefresh();
             LoadFacilityConfigResult R = LoadFacilityConfig();
-            if (LoadFacilityConfigResult.LFC_OK != R)
+            if (LoadFacilityConfigResult.LFCR_OK != R)
             {
                 this.ReportFacilityConfigResult(R);
             }
@@ -741,7 +741,7 @@ namespace MADIe
             UnitMode = this.CheckUnitMode(ref ip, null);
             // A running bootloader counts as present. Otherwise a reported bootloader version of
             // 0.0 is taken to mean that none is installed.
-            if ((byte)MainForm.teUnitMode.UNIT_MODE_BOOTLOADER == (byte)UnitMode)
+            if ((byte)MainForm.teUnitMode.UNIT_MODE_BOOTLOAD == (byte)UnitMode)
             {
                 this.Logging.WriteToLog(" - Unit has a bootloader and it is running.");
                 return (true);

@@ -61,7 +61,7 @@ namespace MADIe
                     }
 
                     string FileToSave = Path.Combine(USB.Name, "Ralvoria", fileNameDiag.FileName);
-                    if (mfNvRamStruct != null)
+                    if (mfNvRamStruct.Preset != null)
                     {
                         nvClass NVRAM = new nvClass();
                         try
@@ -210,19 +210,19 @@ namespace MADIe
 
         private void btnOpenLog_Click(object sender, EventArgs e)
         {
-            string Logpath = Path.Combine(Path.GetPathRoot(Environment.SystemDirectory), "Ralvoria\\MADIe", "User", Logging.FileName());
+            string Logpath = Path.Combine(Path.GetPathRoot(Environment.SystemDirectory + Path.DirectorySeparatorChar), "Ralvoria\\MADIe", "User", Logging.FileName());
             openExternalFile(Logpath);
         }
 
         private void btnReadme_Click(object sender, EventArgs e)
         {
-            string local = Path.Combine(Path.GetPathRoot(Environment.SystemDirectory), "Ralvoria\\MADIe", "Resources", "*_README_*.pdf");
+            string local = Path.Combine(Path.GetPathRoot(Environment.SystemDirectory + Path.DirectorySeparatorChar), "Ralvoria\\MADIe", "Resources", "*_README_*.pdf");
             openExternalFile(local);
         }
 
         private void btnManual_Click(object sender, EventArgs e)
         {
-            string local = Path.Combine(Path.GetPathRoot(Environment.SystemDirectory), "Ralvoria\\MADIe", "Resources", "*AMP1-MADIe_MANUAL_*.pdf");
+            string local = Path.Combine(Path.GetPathRoot(Environment.SystemDirectory + Path.DirectorySeparatorChar), "Ralvoria\\MADIe", "Resources", "*AMP1-MADIe_MANUAL_*.pdf");
             openExternalFile(local);
         }
         private void DoCheckForUpdates()
@@ -702,7 +702,7 @@ namespace MADIe
                     // write data
                     try
                     {
-                        OneChunk = UC.UnitSendReadRequest(ip, Command, (int)TcpChunkSizeInBytes, CurrAddress);
+                        OneChunk = UC.UnitSendReadRequest(ip, Command, (short)TcpChunkSizeInBytes, CurrAddress);
                         Thread.CurrentThread.Join(30);
                     }
                     catch (Exception e)

@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Windows.Forms;
 
 namespace MADIe
 {
@@ -27,6 +28,50 @@ namespace MADIe
                 lines[line] = sb.ToString();
             }
             return lines;
+        }
+    
+        /// <summary>
+        /// Whether the first length bytes of both arrays are the same.
+        /// </summary>
+        public static bool ByteArrayCompare(byte[] a, byte[] b, int length)
+        {
+            if (a == null || b == null || a.Length < length || b.Length < length)
+                return false;
+            for (int i = 0; i < length; i++)
+            {
+                if (a[i] != b[i])
+                    return false;
+            }
+            return true;
+        }
+
+        private static InputWatch inputWatch;
+
+        /// <summary>
+        /// Milliseconds since the user's last keyboard or mouse input in this program, which the
+        /// message filter that the first call sets up on the UI thread sees.
+        /// </summary>
+        public static uint GetIdleTime()
+        {
+            if (inputWatch == null)
+            {
+                inputWatch = new InputWatch();
+                Application.AddMessageFilter(inputWatch);
+            }
+            return (uint)(Environment.TickCount - inputWatch.LastInput);
+        }
+
+        private class InputWatch : IMessageFilter
+        {
+            private const int WM_KEYFIRST = 0x0100, WM_KEYLAST = 0x0109, WM_MOUSEFIRST = 0x0200, WM_MOUSELAST = 0x020E;
+            public int LastInput = Environment.TickCount;
+
+            public bool PreFilterMessage(ref Message m)
+            {
+                if ((m.Msg >= WM_KEYFIRST && m.Msg <= WM_KEYLAST) || (m.Msg >= WM_MOUSEFIRST && m.Msg <= WM_MOUSELAST))
+                    this.LastInput = Environment.TickCount;
+                return false;
+            }
         }
     }
 }
