@@ -17,6 +17,13 @@ public sealed class ProgramUnderTest : IDisposable
     public readonly List<string> Messages = new List<string>();
     /// <summary>How each message box is answered, by its text.</summary>
     public Func<string, DialogResult> Answer = text => DialogResult.OK;
+    /// <summary>How each other modal dialog is answered; it may fill the dialog in first.</summary>
+    public Func<Form, DialogResult> AnswerDialog = dialog => DialogResult.Cancel;
+    public readonly List<string> Dialogs = new List<string>();
+    // a dialog is answered once it has been up for a moment, as a user would: Mono's file
+    // dialog ignores a button pressed while it is still opening
+    readonly Dictionary<Form, DateTime> seen = new Dictionary<Form, DateTime>();
+    readonly HashSet<Form> answered = new HashSet<Form>(), hooked = new HashSet<Form>();
     readonly System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer { Interval = 100 };
 
     public ProgramUnderTest(Func<string, DialogResult> answer = null)
@@ -37,13 +44,49 @@ public sealed class ProgramUnderTest : IDisposable
         foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
         {
             FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-            if (text != null && f.Visible && f.DialogResult == DialogResult.None)
+            if (!f.Visible || !f.Modal || answered.Contains(f))
+                continue;
+            if (!seen.ContainsKey(f))
+                seen[f] = DateTime.Now;
+            if (DateTime.Now - seen[f] < TimeSpan.FromMilliseconds(300))
+                continue;
+            seen.Remove(f);
+            // Mono shows a file dialog's form again for its next ShowDialog
+            answered.Add(f);
+            Form shown = f;
+            if (hooked.Add(f))
+                f.VisibleChanged += (o, a) => { if (!shown.Visible) answered.Remove(shown); };
+            if (text != null)
             {
                 string message = (string)text.GetValue(f);
                 Messages.Add(message);
                 f.DialogResult = Answer(message);
             }
+            else
+            {
+                Dialogs.Add(f.GetType().Name);
+                DialogResult answer = AnswerDialog(f);
+                if (answer != DialogResult.None)
+                    f.DialogResult = answer;
+            }
         }
+    }
+
+    /// <summary>
+    /// Answers a file dialog of the program as a user does: types the path and presses its
+    /// Open or Save button.
+    /// </summary>
+    public Func<Form, DialogResult> ChooseFile(string dialogField, string path)
+    {
+        return dialog =>
+        {
+            FileDialog fileDialog = (FileDialog)Field(dialogField);
+            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(fileDialog)).Text = path;
+            Button b = (Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(fileDialog);
+            b.PerformClick();
+            return DialogResult.None;
+        };
     }
 
     /// <summary>Lets the program run its messages for a while.</summary>
@@ -86,7 +129,13 @@ public sealed class ProgramUnderTest : IDisposable
     /// <summary>Clicks a button of the main window through its Click handler.</summary>
     public void Click(string button)
     {
-        Find<Button>(button).PerformClick();
+        Button b = Find<Button>(button);
+        for (Control c = b; c != null; c = c.Parent)
+        {
+            if (c is TabPage)
+                ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+        }
+        b.PerformClick();
         Pump(100);
     }
 

@@ -20,6 +20,7 @@ namespace MADIe
         private const string Model = "AMP1-MADIe";
         private readonly LogFile log;
         private int listening = 0;
+        private DateTime listenUntil;
 
         public ListView ResultsView;
 
@@ -28,8 +29,13 @@ namespace MADIe
             this.log = log;
         }
 
+        /// <summary>
+        /// Listens for the next few seconds; a call while listening makes the listening last
+        /// that long from now.
+        /// </summary>
         public void LoadUDPListener()
         {
+            this.listenUntil = DateTime.Now.AddMilliseconds(ListenMilliseconds);
             if (Interlocked.Exchange(ref this.listening, 1) == 1)
                 return;
             new Thread(this.Listen) { IsBackground = true }.Start();
@@ -44,8 +50,7 @@ namespace MADIe
                     udp.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
                     udp.Client.Bind(new IPEndPoint(IPAddress.Any, Constants.UNIT_DISCOVERY_UDP_PORT));
                     udp.Client.ReceiveTimeout = 500;
-                    DateTime end = DateTime.Now.AddMilliseconds(ListenMilliseconds);
-                    while (DateTime.Now < end)
+                    while (DateTime.Now < this.listenUntil)
                     {
                         IPEndPoint from = null;
                         byte[] datagram;

@@ -75,7 +75,6 @@ public static class UnitStandIn
         Settings = nvBytes.StructToBytes(DefaultSettings());
 
         new Thread(Announce) { IsBackground = true }.Start();
-        Console.WriteLine("Unit stand-in " + name + " (" + mac + ") on " + ip + ":" + TcpPort + (InBootloader ? ", in its bootloader" : ""));
         Serve();
     }
 
@@ -116,6 +115,8 @@ public static class UnitStandIn
             {
                 Listener = new TcpListener(new IPAddress(Reverse(Ethernet.EthernetConfig.IpAddress)), TcpPort);
                 Listener.Start();
+                Console.WriteLine("Unit stand-in " + Encoding.ASCII.GetString(Ethernet.EthernetConfig.UnitName).TrimEnd('\0') + " ("
+                    + BitConverter.ToString(Ethernet.MacAddress) + ") on " + Listener.LocalEndpoint + (InBootloader ? ", in its bootloader" : ", in operate mode"));
             }
             try
             {
@@ -281,7 +282,6 @@ public static class UnitStandIn
             BootloaderPrepared = false;
             Resetting = false;
         }
-        Console.WriteLine("Unit stand-in restarted " + (InBootloader ? "in its bootloader" : "in operate mode"));
     }
 
     static void Announce()
