@@ -6,6 +6,9 @@ using System.Threading;
 using MADIe;
 using Xunit;
 
+// Windows Forms under Mono (libgdiplus, pango) is not safe across threads: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 /// <summary>
 /// Starts stand-in units for the tests that talk to one: 127.0.0.2 in operate mode and
 /// 127.0.0.3 in its bootloader without an application.
@@ -27,6 +30,7 @@ public sealed class StandInUnits : IDisposable
         bool mono = Type.GetType("Mono.Runtime") != null;
         Process p = Process.Start(new ProcessStartInfo(mono ? "mono" : exe, mono ? exe + " " + args : args) { UseShellExecute = false, RedirectStandardOutput = true });
         p.StandardOutput.ReadLine();
+        new Thread(() => p.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();
         return p;
     }
 

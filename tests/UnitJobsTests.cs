@@ -172,22 +172,30 @@ public class UnitJobsTests
     public void IntervalTimerPingsTheUnitAndReleasesItWhenItStopsAnswering()
     {
         Process unit = StandInUnits.Start("127.0.0.9");
-        using (ProgramUnderTest program = new ProgramUnderTest())
+        try
         {
-            ShowUnits(program, 3);
-            Select(program, "127.0.0.9");
-            UnitCommands uc = (UnitCommands)program.Field("UC");
-            uc.lastCmdSentToUnitDateTime = System.DateTime.Now.AddMinutes(-2);
-            program.Call("IntervalTimerTick", null, System.EventArgs.Empty);
-            Assert.True(System.DateTime.Now - uc.lastCmdSentToUnitDateTime < System.TimeSpan.FromSeconds(5));
-            Assert.Single(program.Find<ListView>("UnitsView").SelectedItems);
+            using (ProgramUnderTest program = new ProgramUnderTest())
+            {
+                ShowUnits(program, 3);
+                Select(program, "127.0.0.9");
+                UnitCommands uc = (UnitCommands)program.Field("UC");
+                uc.lastCmdSentToUnitDateTime = System.DateTime.Now.AddMinutes(-2);
+                program.Call("IntervalTimerTick", null, System.EventArgs.Empty);
+                Assert.True(System.DateTime.Now - uc.lastCmdSentToUnitDateTime < System.TimeSpan.FromSeconds(5));
+                Assert.Single(program.Find<ListView>("UnitsView").SelectedItems);
 
-            unit.Kill();
-            unit.WaitForExit();
-            uc.lastCmdSentToUnitDateTime = System.DateTime.Now.AddMinutes(-2);
-            program.Call("IntervalTimerTick", null, System.EventArgs.Empty);
-            Assert.Empty(program.Find<ListView>("UnitsView").SelectedItems);
-            Assert.False(program.Find<Button>("btnSetupGetFromUnit").Enabled);
+                unit.Kill();
+                unit.WaitForExit();
+                uc.lastCmdSentToUnitDateTime = System.DateTime.Now.AddMinutes(-2);
+                program.Call("IntervalTimerTick", null, System.EventArgs.Empty);
+                Assert.Empty(program.Find<ListView>("UnitsView").SelectedItems);
+                Assert.False(program.Find<Button>("btnSetupGetFromUnit").Enabled);
+            }
+        }
+        finally
+        {
+            if (!unit.HasExited)
+                unit.Kill();
         }
     }
 

@@ -6,6 +6,10 @@
 // UnitStandIn.exe [ip] [--name NAME] [--mac 02-00-00-00-00-02] [--app 03.06] [--main 03.00]
 //                 [--grpx 03.00] [--bl 03.01] [--bootloader]
 // ip defaults to 127.0.0.2; --bootloader starts it in its bootloader without an application.
+// The PIC image at the application's start address is run when the unit starts its application;
+// an image that begins with the ASCII tag BL-INSTALLER stands for a bootloader installer: running
+// it installs bootloader version Constants.CurrentBlInstallerVersion, erases itself and leaves
+// the unit in its bootloader without an application.
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -115,8 +119,15 @@ public static class UnitStandIn
             {
                 Listener = new TcpListener(new IPAddress(Reverse(Ethernet.EthernetConfig.IpAddress)), TcpPort);
                 Listener.Start();
-                Console.WriteLine("Unit stand-in " + Encoding.ASCII.GetString(Ethernet.EthernetConfig.UnitName).TrimEnd('\0') + " ("
-                    + BitConverter.ToString(Ethernet.MacAddress) + ") on " + Listener.LocalEndpoint + (InBootloader ? ", in its bootloader" : ", in operate mode"));
+                try
+                {
+                    Console.WriteLine("Unit stand-in " + Encoding.ASCII.GetString(Ethernet.EthernetConfig.UnitName).TrimEnd('\0') + " ("
+                        + BitConverter.ToString(Ethernet.MacAddress) + ") on " + Listener.LocalEndpoint + (InBootloader ? ", in its bootloader" : ", in operate mode"));
+                }
+                catch (System.IO.IOException)
+                {
+                    // whoever started it no longer reads its output
+                }
             }
             try
             {
@@ -278,10 +289,26 @@ public static class UnitStandIn
         {
             Ethernet.EthernetConfig = PendingEthernet;
             Versions.UnitName = Ethernet.EthernetConfig.UnitName;
+            if (!BootloaderPrepared && HasApplication && RunsInstaller())
+            {
+                HasApplication = false;
+                Version(Constants.CurrentBlInstallerVersion, out Versions.BootloaderVersionMsb, out Versions.BootloaderVersionLsb);
+            }
             InBootloader = BootloaderPrepared || !HasApplication;
             BootloaderPrepared = false;
             Resetting = false;
         }
+    }
+
+    static bool RunsInstaller()
+    {
+        byte[] tag = Encoding.ASCII.GetBytes("BL-INSTALLER");
+        for (int i = 0; i < tag.Length; i++)
+        {
+            if (Memory(Cmd.TCP_PROGRAM_PIC).Read(Constants.PICProgFlashStart + (uint)i) != tag[i])
+                return false;
+        }
+        return true;
     }
 
     static void Announce()

@@ -1,0 +1,125 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using MADIe;
+using Xunit;
+
+/// <summary>
+/// Firmware jobs: the Programming tab (the program started with -p) and the unit update,
+/// against the stand-in units.
+/// </summary>
+[Collection("units")]
+public class ProgrammingTests
+{
+    /// <summary>Shows the Programming tab, as the -p switch leaves it, and selects a unit.</summary>
+    static void SelectWithProgrammingTab(ProgramUnderTest program, string ip)
+    {
+        TabControl tabs = program.Find<TabControl>("tabControl");
+        TabPage programming = (TabPage)program.Field("tabProgramming");
+        if (!tabs.TabPages.Contains(programming))
+            tabs.TabPages.Add(programming);
+        tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(t => t.Text == "Ethernet");
+        ListView units = program.Find<ListView>("UnitsView");
+        Assert.True(program.PumpUntil(() => units.Items.Cast<ListViewItem>().Any(i => i.Text == ip)));
+        units.Items.Cast<ListViewItem>().Single(i => i.Text == ip).Selected = true;
+        program.Pump(200);
+    }
+
+    static byte[] WriteProgrammingFile(string name, int length)
+    {
+        byte[] data = new byte[length];
+        new Random(name.Length).NextBytes(data);
+        Directory.CreateDirectory(SettingsFiles.ProgrammingPath);
+        new SettingsFiles().Save(Path.Combine(SettingsFiles.ProgrammingPath, name), data);
+        return data;
+    }
+
+    [Fact]
+    public void RegionIsProgrammedFromItsFileVerifiedAndReadBackIntoAFile()
+    {
+        foreach (string old in Directory.GetFiles(SettingsFiles.ProgrammingPath, "848240_*"))
+            File.Delete(old);
+        byte[] image = WriteProgrammingFile("848240_MAIN_FPGA_V03.01.woh", 16384);
+        using (ProgramUnderTest program = new ProgramUnderTest())
+        {
+            SelectWithProgrammingTab(program, StandInUnits.Unit);
+            program.Click("btnProgramMain");
+            Assert.Equal("The flash programming operation succeeded.", program.Messages.Last());
+
+            // the reset that ends programming leaves the unit to be selected again
+            SelectWithProgrammingTab(program, StandInUnits.Unit);
+            program.Click("btnReadMainFPGA");
+            Assert.Equal("The flash read completed successfully.", program.Messages.Last());
+            // the file is named by the unit's version and holds the whole region
+            string read = Path.Combine(SettingsFiles.ProgrammingPath, "848240_MAIN_FPGA_V03.00.woh");
+            byte[] flash = new SettingsFiles().Open(read).Data;
+            Assert.Equal((int)Constants.MainFPGADataLength, flash.Length);
+            Assert.Equal(image, flash.Take(image.Length).ToArray());
+            Assert.All(flash.Skip(image.Length), b => Assert.Equal(0xFF, b));
+            File.Delete(read);
+        }
+        }
+
+    /// <summary>The four programming files at the versions given; the installer's image carries the stand-in's tag.</summary>
+    static void WriteProgrammingFiles(string grpx, string main, string pic, string installer)
+    {
+        foreach (string old in Directory.GetFiles(SettingsFiles.ProgrammingPath, "*.woh"))
+            File.Delete(old);
+        WriteProgrammingFile("848241_GRPX_FPGA_V" + grpx + ".woh", 12288);
+        WriteProgrammingFile("848240_MAIN_FPGA_V" + main + ".woh", 16384);
+        WriteProgrammingFile("848239_PIC_MAIN_V" + pic + ".woh", 8192);
+        byte[] image = new byte[4096];
+        System.Text.Encoding.ASCII.GetBytes("BL-INSTALLER").CopyTo(image, 0);
+        new SettingsFiles().Save(Path.Combine(SettingsFiles.ProgrammingPath, "848252_PIC_BL_INSTALLER_V" + installer + ".woh"), image);
+    }
+
+    static void Update(ProgramUnderTest program, string ip)
+    {
+        ListView units = program.Find<ListView>("UnitsView");
+        SelectWithProgrammingTab(program, ip);
+        program.Click("UnitsUpdate");
+    }
+
+    [Fact]
+    public void UpdateWritesWhatIsOutdatedInOrderAndTheUnitComesBackOperating()
+    {
+        WriteProgrammingFiles("03.00", "03.00", "03.06", "03.01");
+        System.Diagnostics.Process unit = StandInUnits.Start("127.0.0.10 --app 03.05 --bl 02.00 --main 02.09");
+        try
+        {
+            using (ProgramUnderTest program = new ProgramUnderTest())
+            {
+                Update(program, "127.0.0.10");
+                Assert.Equal("The unit update was successful.", program.Messages.Last());
+
+                UnitCommands uc = StandInUnits.Connect("127.0.0.10");
+                Assert.Equal(new byte[] { 0 }, uc.UnitSend(UnitCommands.teTcpCommands.TCP_PIC_IS_IN_BL_MODE));
+                tsTcpVersionInfo versions = new nvClass(uc.UnitSend(UnitCommands.teTcpCommands.TCP_GET_VERSION_INFO)).TcpVersionInfoData;
+                Assert.Equal(new byte[] { 3, 1 }, new[] { versions.BootloaderVersionMsb, versions.BootloaderVersionLsb });
+                byte[] main = new SettingsFiles().Open(Path.Combine(SettingsFiles.ProgrammingPath, "848240_MAIN_FPGA_V03.00.woh")).Data;
+                Assert.Equal(main.Take(4096).ToArray(), uc.UnitSendReadRequest("127.0.0.10", UnitCommands.teTcpCommands.TCP_READ_MAIN_FPGA_FLASH, 4096, 0));
+                uc.CloseTcp();
+            }
+        }
+        finally
+        {
+            unit.Kill();
+        }
+    }
+
+    [Fact]
+    public void UpdateIsNotNeededWhenCurrentAndAMissingFileIsReported()
+    {
+        WriteProgrammingFiles("03.00", "03.00", "03.06", "03.01");
+        using (ProgramUnderTest program = new ProgramUnderTest())
+        {
+            Update(program, StandInUnits.Unit);
+            Assert.Equal("The software in this unit is already current.", program.Messages.Last());
+
+            File.Delete(Path.Combine(SettingsFiles.ProgrammingPath, "848239_PIC_MAIN_V03.06.woh"));
+            Update(program, StandInUnits.Unit);
+            Assert.StartsWith("The unit update cannot be performed because a programming file is missing.", program.Messages.Last());
+        }
+    }
+}
