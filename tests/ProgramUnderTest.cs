@@ -20,6 +20,9 @@ public sealed class ProgramUnderTest : IDisposable
     /// <summary>How each other modal dialog is answered; it may fill the dialog in first.</summary>
     public Func<Form, DialogResult> AnswerDialog = dialog => DialogResult.Cancel;
     public readonly List<string> Dialogs = new List<string>();
+    /// <summary>Called once for each other window that the program shows modeless.</summary>
+    public Action<Form> OnModeless = form => { };
+    readonly HashSet<Form> modeless = new HashSet<Form>();
     // a dialog is answered once it has been up for a moment, as a user would: Mono's file
     // dialog ignores a button pressed while it is still opening
     readonly Dictionary<Form, DateTime> seen = new Dictionary<Form, DateTime>();
@@ -44,6 +47,8 @@ public sealed class ProgramUnderTest : IDisposable
         foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
         {
             FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (f.Visible && !f.Modal && f != Form && modeless.Add(f))
+                OnModeless(f);
             if (!f.Visible || !f.Modal || answered.Contains(f))
                 continue;
             if (!seen.ContainsKey(f))

@@ -13,7 +13,7 @@ using Xunit;
 public class ProgrammingTests
 {
     /// <summary>Shows the Programming tab, as the -p switch leaves it, and selects a unit.</summary>
-    static void SelectWithProgrammingTab(ProgramUnderTest program, string ip)
+    static void SelectWithProgrammingTab(ProgramUnderTest program, string ip, bool select = true)
     {
         TabControl tabs = program.Find<TabControl>("tabControl");
         TabPage programming = (TabPage)program.Field("tabProgramming");
@@ -22,7 +22,7 @@ public class ProgrammingTests
         tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(t => t.Text == "Ethernet");
         ListView units = program.Find<ListView>("UnitsView");
         Assert.True(program.PumpUntil(() => units.Items.Cast<ListViewItem>().Any(i => i.Text == ip)));
-        units.Items.Cast<ListViewItem>().Single(i => i.Text == ip).Selected = true;
+        units.Items.Cast<ListViewItem>().Single(i => i.Text == ip).Selected = select;
         program.Pump(200);
     }
 
@@ -120,6 +120,41 @@ public class ProgrammingTests
             File.Delete(Path.Combine(SettingsFiles.ProgrammingPath, "848239_PIC_MAIN_V03.06.woh"));
             Update(program, StandInUnits.Unit);
             Assert.StartsWith("The unit update cannot be performed because a programming file is missing.", program.Messages.Last());
+        }
+    }
+
+    [Fact]
+    public void BulkProgrammingProgramsTheChosenUnits()
+    {
+        WriteProgrammingFiles("03.00", "03.00", "03.06", "03.01");
+        System.Diagnostics.Process unit = StandInUnits.Start("127.0.0.11 --bootloader");
+        try
+        {
+            using (ProgramUnderTest program = new ProgramUnderTest())
+            {
+                program.OnModeless = form =>
+                {
+                    MADIe.Dialogs.BulkProgramming bulk = form as MADIe.Dialogs.BulkProgramming;
+                    if (bulk == null)
+                        return;
+                    // only the new unit is chosen, then Start
+                    foreach (DataGridViewRow row in bulk.dgvBulkItems.Rows)
+                        row.Cells["ProgramCol"].Value = (string)row.Cells["IpCol"].Value == "127.0.0.11";
+                    ((Button)bulk.Controls.Find("btnStart", true).Single()).PerformClick();
+                };
+                SelectWithProgrammingTab(program, "127.0.0.11", false);
+                program.Click("btnBulkProgramming");
+                Assert.DoesNotContain(program.Messages, m => m.Contains("missing its main program"));
+                Assert.Equal("All units programmed successfully.", program.Messages.Last());
+
+                UnitCommands uc = StandInUnits.Connect("127.0.0.11");
+                Assert.Equal(new byte[] { 0 }, uc.UnitSend(UnitCommands.teTcpCommands.TCP_PIC_IS_IN_BL_MODE));
+                uc.CloseTcp();
+            }
+        }
+        finally
+        {
+            unit.Kill();
         }
     }
 }
