@@ -1123,6 +1123,10 @@ namespace MADIe
                 try
                 {
                   ProcessStartInfo psi = new ProcessStartInfo(filename);
+                  // Mono tries to run a document instead of opening it, so elsewhere than on
+                  // Windows the desktop's opener is handed the file.
+                  if (Environment.OSVersion.Platform == PlatformID.Unix)
+                      psi = new ProcessStartInfo("xdg-open", "\"" + filename.Replace('\\', '/') + "\"");
                   psi.UseShellExecute = true;
                   Logging.WriteToLog(" - Opening external file: " + filename);
                   Process.Start(psi);

@@ -69,4 +69,33 @@ public class UpdateFilesTests
         foreach (string file in Directory.GetFiles(SettingsFiles.ProgrammingPath))
             File.Delete(file);
     }
+
+    [Fact]
+    public void ManualOpensInTheSystemsViewer()
+    {
+        Directory.CreateDirectory(SettingsFiles.ResourcePath);
+        File.Copy(Path.Combine(Site, "AMP1-MADIe_MANUAL_V03.06.pdf"), Path.Combine(SettingsFiles.ResourcePath, "AMP1-MADIe_MANUAL_V03.06.pdf"), true);
+        using (ProgramUnderTest program = new ProgramUnderTest())
+        {
+            Func<System.Diagnostics.Process[]> viewers = () => System.Diagnostics.Process.GetProcesses().Where(IsViewer).ToArray();
+            int before = viewers().Length;
+            program.Click("btnManual");
+            Assert.DoesNotContain(program.Messages, m => m.StartsWith("Unable to open the file"));
+            Assert.True(program.PumpUntil(() => viewers().Length > before));
+            foreach (System.Diagnostics.Process viewer in viewers())
+                viewer.Kill();
+        }
+    }
+
+    static bool IsViewer(System.Diagnostics.Process p)
+    {
+        try
+        {
+            return p.ProcessName.StartsWith("mupdf");
+        }
+        catch (InvalidOperationException)
+        {
+            return false;
+        }
+    }
 }
