@@ -58,6 +58,17 @@ public class ProgrammingTests
             Assert.Equal(image, flash.Take(image.Length).ToArray());
             Assert.All(flash.Skip(image.Length), b => Assert.Equal(0xFF, b));
             File.Delete(read);
+
+            // the PIC region is read in the bootloader, and the unit is put back in operate mode
+            SelectWithProgrammingTab(program, StandInUnits.Unit);
+            program.Click("btnReadBLPICFlash");
+            Assert.Equal("The flash read completed successfully.", program.Messages.Last());
+            string pic = Path.Combine(SettingsFiles.ProgrammingPath, "848239_PIC_MAIN_V03.06.woh");
+            Assert.Equal(393216, new SettingsFiles().Open(pic).Data.Length);
+            File.Delete(pic);
+            UnitCommands uc = StandInUnits.Connect(StandInUnits.Unit);
+            Assert.Equal(new byte[] { 0 }, uc.UnitSend(UnitCommands.teTcpCommands.TCP_PIC_IS_IN_BL_MODE));
+            uc.CloseTcp();
         }
         }
 
