@@ -27,6 +27,7 @@ public sealed class ProgramUnderTest : IDisposable
     // dialog ignores a button pressed while it is still opening
     readonly Dictionary<Form, DateTime> seen = new Dictionary<Form, DateTime>();
     readonly HashSet<Form> answered = new HashSet<Form>(), hooked = new HashSet<Form>();
+    readonly Dictionary<Form, DateTime> answeredAt = new Dictionary<Form, DateTime>();
     readonly System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer { Interval = 100 };
 
     public ProgramUnderTest(Func<string, DialogResult> answer = null)
@@ -49,6 +50,13 @@ public sealed class ProgramUnderTest : IDisposable
             FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
             if (f.Visible && !f.Modal && f != Form && modeless.Add(f))
                 OnModeless(f);
+            if (f.Visible && f.Modal && answered.Contains(f) && DateTime.Now - answeredAt[f] > TimeSpan.FromSeconds(10))
+            {
+                // an answer that did not close its dialog must not hang the run
+                Dialogs.Add("unclosed " + f.GetType().Name);
+                answeredAt[f] = DateTime.Now;
+                f.Close();
+            }
             if (!f.Visible || !f.Modal || answered.Contains(f))
                 continue;
             if (!seen.ContainsKey(f))
@@ -58,6 +66,7 @@ public sealed class ProgramUnderTest : IDisposable
             seen.Remove(f);
             // Mono shows a file dialog's form again for its next ShowDialog
             answered.Add(f);
+            answeredAt[f] = DateTime.Now;
             Form shown = f;
             if (hooked.Add(f))
                 f.VisibleChanged += (o, a) => { if (!shown.Visible) answered.Remove(shown); };
