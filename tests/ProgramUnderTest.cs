@@ -34,13 +34,19 @@ public sealed class ProgramUnderTest : IDisposable
     {
         if (answer != null)
             Answer = answer;
-        Directory.CreateDirectory(SettingsFiles.ProgrammingPath);
-        Directory.CreateDirectory(SettingsFiles.ResourcePath);
+        CreateProgramFolders();
         answerer.Tick += AnswerMessageBoxes;
         answerer.Start();
         Form = new MainForm();
         Form.Show();
         Pump(500);
+    }
+
+    /// <summary>The folders that the program's installer creates.</summary>
+    public static void CreateProgramFolders()
+    {
+        Directory.CreateDirectory(SettingsFiles.ProgrammingPath);
+        Directory.CreateDirectory(SettingsFiles.ResourcePath);
     }
 
     void AnswerMessageBoxes(object sender, EventArgs e)

@@ -12,6 +12,11 @@ using Xunit;
 [Collection("units")]
 public class ProgrammingTests
 {
+    public ProgrammingTests()
+    {
+        ProgramUnderTest.CreateProgramFolders();
+    }
+
     /// <summary>Shows the Programming tab, as the -p switch leaves it, and selects a unit.</summary>
     static void SelectWithProgrammingTab(ProgramUnderTest program, string ip, bool select = true)
     {

@@ -12,6 +12,11 @@ using Xunit;
 [Collection("units")]
 public class UpdateFilesTests
 {
+    public UpdateFilesTests()
+    {
+        ProgramUnderTest.CreateProgramFolders();
+    }
+
     static readonly string Site = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/FtpSite/site/ProdUpdate/AMP1-MADIe"));
 
     [Fact]
