@@ -206,14 +206,14 @@ public static class UnitStandIn
                 Settings = body;
                 return ack;
             case Cmd.TCP_GET_PRESET_NAMES:
-                tsUserSettings us = Parse<tsUserSettings>(Settings);
+                tsUserSettings us = nvBytes.UserSettingsDataToStruct(Settings, new tsUserSettings());
                 byte[] names = new byte[NvRamConstants.NUM_MONITOR_SLOTS * NvRamConstants.PRESET_NAME_NUM_BYTES + 1];
                 for (int p = 1; p < NvRamConstants.NUM_PRESETS; p++)
                     us.Preset[p].Name.CopyTo(names, (p - 1) * NvRamConstants.PRESET_NAME_NUM_BYTES);
                 names[names.Length - 1] = us.UnitConfig.LastPresetNum;
                 return Record(command, names);
             case Cmd.TCP_RECALL_PRESET:
-                tsUserSettings recall = Parse<tsUserSettings>(Settings);
+                tsUserSettings recall = nvBytes.UserSettingsDataToStruct(Settings, new tsUserSettings());
                 if (body.Length < 1 || body[0] < 1 || body[0] >= NvRamConstants.NUM_PRESETS)
                     return new byte[] { (byte)Cmd.TCP_NAK };
                 recall.UnitConfig.LastPresetNum = body[0];
@@ -221,9 +221,9 @@ public static class UnitStandIn
                 Settings = nvBytes.StructToBytes(recall);
                 return ack;
             case Cmd.TCP_GET_LOCK_FLAGS:
-                return Record(command, new byte[] { Parse<tsUserSettings>(Settings).UnitConfig.LockoutFlags });
+                return Record(command, new byte[] { nvBytes.UserSettingsDataToStruct(Settings, new tsUserSettings()).UnitConfig.LockoutFlags });
             case Cmd.TCP_SET_LOCK_FLAGS:
-                tsUserSettings locks = Parse<tsUserSettings>(Settings);
+                tsUserSettings locks = nvBytes.UserSettingsDataToStruct(Settings, new tsUserSettings());
                 locks.UnitConfig.LockoutFlags = body[0];
                 Settings = nvBytes.StructToBytes(locks);
                 return ack;
