@@ -20,6 +20,8 @@ public sealed class ProgramUnderTest : IDisposable
     /// <summary>How each other modal dialog is answered; it may fill the dialog in first.</summary>
     public Func<Form, DialogResult> AnswerDialog = dialog => DialogResult.Cancel;
     public readonly List<string> Dialogs = new List<string>();
+    /// <summary>Dialogs that were still up ten seconds after their answer and were closed.</summary>
+    public readonly List<string> Unclosed = new List<string>();
     /// <summary>Called once for each other window that the program shows modeless.</summary>
     public Action<Form> OnModeless = form => { };
     readonly HashSet<Form> modeless = new HashSet<Form>();
@@ -58,8 +60,8 @@ public sealed class ProgramUnderTest : IDisposable
                 OnModeless(f);
             if (f.Visible && f.Modal && answered.Contains(f) && DateTime.Now - answeredAt[f] > TimeSpan.FromSeconds(10))
             {
-                // an answer that did not close its dialog must not hang the run
-                Dialogs.Add("unclosed " + f.GetType().Name);
+                // an answer that did not close its dialog must not hang the run; the test fails
+                Unclosed.Add(f.GetType().Name);
                 answeredAt[f] = DateTime.Now;
                 f.Close();
             }
@@ -165,5 +167,6 @@ public sealed class ProgramUnderTest : IDisposable
         Pump(200);
         answerer.Stop();
         answerer.Dispose();
+        Xunit.Assert.Empty(Unclosed);
     }
 }

@@ -31,10 +31,11 @@ public class ProgrammingTests
         program.Pump(200);
     }
 
-    static byte[] WriteProgrammingFile(string name, int length)
+    static byte[] WriteProgrammingFile(string name, int length, string tag = "")
     {
         byte[] data = new byte[length];
         new Random(name.Length).NextBytes(data);
+        System.Text.Encoding.ASCII.GetBytes(tag).CopyTo(data, 0);
         Directory.CreateDirectory(SettingsFiles.ProgrammingPath);
         new SettingsFiles().Save(Path.Combine(SettingsFiles.ProgrammingPath, name), data);
         return data;
@@ -77,45 +78,57 @@ public class ProgrammingTests
         }
         }
 
-    /// <summary>The four programming files at the versions given; the installer's image carries the stand-in's tag.</summary>
+    /// <summary>
+    /// The four programming files at the versions given, each image beginning with the unit
+    /// stand-in's version tag (the installer's after its BL-INSTALLER tag).
+    /// </summary>
     static void WriteProgrammingFiles(string grpx, string main, string pic, string installer)
     {
         foreach (string old in Directory.GetFiles(SettingsFiles.ProgrammingPath, "*.woh"))
             File.Delete(old);
-        WriteProgrammingFile("848241_GRPX_FPGA_V" + grpx + ".woh", 12288);
-        WriteProgrammingFile("848240_MAIN_FPGA_V" + main + ".woh", 16384);
-        WriteProgrammingFile("848239_PIC_MAIN_V" + pic + ".woh", 8192);
-        byte[] image = new byte[4096];
-        System.Text.Encoding.ASCII.GetBytes("BL-INSTALLER").CopyTo(image, 0);
-        new SettingsFiles().Save(Path.Combine(SettingsFiles.ProgrammingPath, "848252_PIC_BL_INSTALLER_V" + installer + ".woh"), image);
+        WriteProgrammingFile("848241_GRPX_FPGA_V" + grpx + ".woh", 12288, "VERSION:" + grpx);
+        WriteProgrammingFile("848240_MAIN_FPGA_V" + main + ".woh", 16384, "VERSION:" + main);
+        WriteProgrammingFile("848239_PIC_MAIN_V" + pic + ".woh", 8192, "VERSION:" + pic);
+        WriteProgrammingFile("848252_PIC_BL_INSTALLER_V" + installer + ".woh", 4096, "BL-INSTALLER VERSION:" + installer);
     }
 
     static void Update(ProgramUnderTest program, string ip)
     {
-        ListView units = program.Find<ListView>("UnitsView");
         SelectWithProgrammingTab(program, ip);
         program.Click("UnitsUpdate");
     }
 
+    /// <summary>The unit's application, main FPGA, graphics FPGA and bootloader versions, as the program shows them.</summary>
+    static string Versions(string ip)
+    {
+        UnitCommands uc = StandInUnits.Connect(ip);
+        dispTcpVersionInfo v = new nvClass(uc.UnitSend(UnitCommands.teTcpCommands.TCP_GET_VERSION_INFO)).dispTcpVersionInfoData();
+        uc.CloseTcp();
+        return string.Join(" ", v.ApplicationVersionMsb + "." + v.ApplicationVersionLsb, v.MainFpgaVersionMsb + "." + v.MainFpgaVersionLsb,
+            v.GraphicsFpgaVersionMsb + "." + v.GraphicsFpgaVersionLsb, v.BootloaderVersionMsb + "." + v.BootloaderVersionLsb);
+    }
+
     [Fact]
-    public void UpdateWritesWhatIsOutdatedInOrderAndTheUnitComesBackOperating()
+    public void UpdateWritesWhatIsOutdatedInOrderAndTheUnitRunsWhatWasWritten()
     {
         WriteProgrammingFiles("03.00", "03.00", "03.06", "03.01");
-        System.Diagnostics.Process unit = StandInUnits.Start("127.0.0.10 --app 03.05 --bl 02.00 --main 02.09");
+        System.Diagnostics.Process unit = StandInUnits.Start("127.0.0.10 --app 03.05 --bl 02.00 --main 02.09 --grpx 02.00");
         try
         {
             using (ProgramUnderTest program = new ProgramUnderTest())
             {
                 Update(program, "127.0.0.10");
                 Assert.Equal("The unit update was successful.", program.Messages.Last());
+                // bootloader installer, application, graphics FPGA, main FPGA, as the log records the writes
+                string log = File.ReadAllText(((LogFile)program.Field("Logging")).FileName());
+                string[] writes = log.Substring(log.LastIndexOf("Updating selected unit")).Split('\n')
+                    .Where(l => l.Contains(" - Writing ")).Select(l => l.Substring(l.IndexOf(" - Writing ") + 11).Trim()).ToArray();
+                Assert.Equal(new[] { "PIC Bootloader Installer", "PIC Flash", "Graphics Flash", "Main FPGA Flash" }, writes);
 
-                UnitCommands uc = StandInUnits.Connect("127.0.0.10");
-                Assert.Equal(new byte[] { 0 }, uc.UnitSend(UnitCommands.teTcpCommands.TCP_PIC_IS_IN_BL_MODE));
-                tsTcpVersionInfo versions = new nvClass(uc.UnitSend(UnitCommands.teTcpCommands.TCP_GET_VERSION_INFO)).TcpVersionInfoData;
-                Assert.Equal(new byte[] { 3, 1 }, new[] { versions.BootloaderVersionMsb, versions.BootloaderVersionLsb });
-                byte[] main = new SettingsFiles().Open(Path.Combine(SettingsFiles.ProgrammingPath, "848240_MAIN_FPGA_V03.00.woh")).Data;
-                Assert.Equal(main.Take(4096).ToArray(), uc.UnitSendReadRequest("127.0.0.10", UnitCommands.teTcpCommands.TCP_READ_MAIN_FPGA_FLASH, 4096, 0));
-                uc.CloseTcp();
+                // the unit came back running the versions written, so a second update has nothing to do
+                Assert.Equal("03.06 03.00 03.00 03.01", Versions("127.0.0.10"));
+                Update(program, "127.0.0.10");
+                Assert.Equal("The software in this unit is already current.", program.Messages.Last());
             }
         }
         finally
@@ -140,10 +153,13 @@ public class ProgrammingTests
     }
 
     [Fact]
-    public void BulkProgrammingProgramsTheChosenUnits()
+    public void BulkProgrammingProgramsWhatIsOutdatedInTheChosenUnitsAndLeavesTheOthers()
     {
-        WriteProgrammingFiles("03.00", "03.00", "03.06", "03.01");
-        System.Diagnostics.Process unit = StandInUnits.Start("127.0.0.11 --bootloader");
+        // the application file is newer than every unit's, so a unit that is programmed shows it
+        WriteProgrammingFiles("03.00", "03.00", "03.07", "03.01");
+        string[] chosen = { "127.0.0.11", "127.0.0.12" };
+        System.Diagnostics.Process empty = StandInUnits.Start("127.0.0.11 --bootloader");
+        System.Diagnostics.Process outdated = StandInUnits.Start("127.0.0.12");
         try
         {
             using (ProgramUnderTest program = new ProgramUnderTest())
@@ -153,24 +169,31 @@ public class ProgrammingTests
                     MADIe.Dialogs.BulkProgramming bulk = form as MADIe.Dialogs.BulkProgramming;
                     if (bulk == null)
                         return;
-                    // only the new unit is chosen, then Start
                     foreach (DataGridViewRow row in bulk.dgvBulkItems.Rows)
-                        row.Cells["ProgramCol"].Value = (string)row.Cells["IpCol"].Value == "127.0.0.11";
+                        row.Cells["ProgramCol"].Value = chosen.Contains((string)row.Cells["IpCol"].Value);
                     ((Button)bulk.Controls.Find("btnStart", true).Single()).PerformClick();
                 };
-                SelectWithProgrammingTab(program, "127.0.0.11", false);
+                SelectWithProgrammingTab(program, chosen[0], false);
+                SelectWithProgrammingTab(program, chosen[1], false);
                 program.Click("btnBulkProgramming");
                 Assert.DoesNotContain(program.Messages, m => m.Contains("missing its main program"));
                 Assert.Equal("All units programmed successfully.", program.Messages.Last());
 
-                UnitCommands uc = StandInUnits.Connect("127.0.0.11");
-                Assert.Equal(new byte[] { 0 }, uc.UnitSend(UnitCommands.teTcpCommands.TCP_PIC_IS_IN_BL_MODE));
+                Assert.Equal("03.07 03.00 03.00 03.01", Versions(chosen[0]));
+                Assert.Equal("03.07 03.00 03.00 03.01", Versions(chosen[1]));
+                // in a unit whose FPGAs were current, only the application was written
+                UnitCommands uc = StandInUnits.Connect(chosen[1]);
+                Assert.All(uc.UnitSendReadRequest(chosen[1], UnitCommands.teTcpCommands.TCP_READ_MAIN_FPGA_FLASH, 16, 0), b => Assert.Equal(0xFF, b));
                 uc.CloseTcp();
+                // the units left out are untouched
+                Assert.Equal("03.06 03.00 03.00 03.01", Versions(StandInUnits.Unit));
+                Assert.Equal("00.00 03.00 03.00 03.01", Versions(StandInUnits.BootloaderUnit));
             }
         }
         finally
         {
-            unit.Kill();
+            empty.Kill();
+            outdated.Kill();
         }
     }
 }

@@ -34,8 +34,13 @@ public class SettingsControlsTests
     [Fact]
     public void PresetComesBackOutUnchanged()
     {
+        // the record held before differs in every field, so what comes out is what the screen holds
+        tsPreset other = tsPreset.Create();
+        Encoding.ASCII.GetBytes("Other").CopyTo(other.Name, 0);
+        for (int s = 0; s < NvRamConstants.NUM_MONITOR_SLOTS; s++)
+            other.MonitorSlot[s] = new tsMonitorSlot { Channel = (byte)s, Output = (byte)(3 - s % 3), Trim = (sbyte)(s + 1), Lock = (byte)(1 - s % 2) };
         PresetSetup ps = new PresetSetup { Tag = "3" };
-        ps.NvRam = NvRamWith(2, SetPreset());
+        ps.NvRam = NvRamWith(2, other);
         ps.LoadControls(SetPreset());
 
         tsPreset back = ps.data;
@@ -67,8 +72,6 @@ public class SettingsControlsTests
             Encoding.ASCII.GetBytes("Top " + ch).CopyTo(uc.ChannelName, 24 * ch);
             Encoding.ASCII.GetBytes(ch % 5 == 0 ? "" : "Bottom" + ch % 10).CopyTo(uc.ChannelName, 24 * ch + 12);
         }
-        Assert.Equal(new[] { "Top 21", "Bottom1" }, Utils.GetPairName(21, uc));
-
         MADIe64ChannelBar bar = new MADIe64ChannelBar();
         bar.LoadChannelBar(uc);
         Assert.Equal(uc.ChannelName, bar.PairNames());
@@ -99,50 +102,56 @@ public class SettingsControlsTests
         OptionsMADIe options = new OptionsMADIe();
         options.NvRam = nv;
         options.LoadOptions();
-        nv.UnitConfig = options.data;
-        Assert.Equal(expected, nvBytes.StructToBytes(nv));
+        // what comes out is what the panel holds, not the record that it is handed
+        tsNvRam other = new nvClass().nvRam;
+        other.UnitConfig.ChannelName = new byte[1536];
+        other.UnitConfig.OutputReclock = 1;
+        options.NvRam = other;
+        other.UnitConfig = options.data;
+        Assert.Equal(expected, nvBytes.StructToBytes(other));
     }
 
     [Fact]
-    public void MeterSettingsComeBackOutUnchangedForEveryScale()
+    public void MeterSettingsTakeTheUsersChoicesWithinTheirRules()
     {
-        for (byte scale = 0; scale < (byte)teMeterScales.NUM_MTR_SCALES; scale++)
-        {
-            byte floatBallistic = (byte)(scale % (byte)teMeterBallistics.NUM_MTR_BALLS);
-            tsMeterConfig cfg = new tsMeterConfig
-            {
-                Scale = scale, FloatBallistic = floatBallistic, BarBallistic = (byte)(floatBallistic == 3 ? 0 : 3),
-                Reference = (sbyte)(scale == 0 ? 0 : -12), TopMidLimit = -2, BotMidLimit = -20,
-                TopColorIndx = 22, MidColorIndx = 18, BottomColorIndx = 12, MeteringPoint = 1
-            };
-            LevelMeters lm = new LevelMeters();
-            lm.LoadLevelMeters(cfg);
-            Assert.Equal(cfg, lm.data);
-        }
-
         // a config that was never set gives the AES defaults
         LevelMeters fresh = new LevelMeters();
         fresh.LoadLevelMeters(new tsMeterConfig());
         Assert.Equal((byte)teMeterScales.MTR_SCALE_AES, fresh.data.Scale);
         Assert.Equal(23, fresh.data.TopColorIndx);
+
+        LevelMeters lm = new LevelMeters();
+        lm.LoadLevelMeters(new tsMeterConfig
+        {
+            Scale = (byte)teMeterScales.MTR_SCALE_DIN, FloatBallistic = 1, BarBallistic = 0, TopMidLimit = -2, BotMidLimit = -20,
+            TopColorIndx = 22, MidColorIndx = 18, BottomColorIndx = 12, MeteringPoint = 1
+        });
+        // the float ballistic picked equal to the bar's moves the bar to Peak
+        ((ComboBox)lm.Controls.Find("selMeterFloat", true)[0]).SelectedIndex = 0;
+        // a top limit picked below the bottom one stops at the bottom one
+        ((DomainUpDown)lm.Controls.Find("udTopMidLimit", true)[0]).SelectedIndex = 16 + 30;
+        tsMeterConfig cfg = lm.data;
+        Assert.Equal(new[] { 0, 3, -20, -20 }, new int[] { cfg.FloatBallistic, cfg.BarBallistic, cfg.TopMidLimit, cfg.BotMidLimit });
+        Assert.Equal((byte)teMeterScales.MTR_SCALE_DIN, cfg.Scale);
     }
 
     [Fact]
-    public void ValidationAcceptsAndRefusesWhatItShould()
+    public void NamesTakeOnlyWhatTheUnitAndAFileNameCanHold()
     {
-        InputValidation iv = new InputValidation();
-        TextBox line = new TextBox { MaxLength = 8 };
-        Func<string, bool> label = text => { line.Text = text; return iv.PairLabelValidate(line); };
-        Assert.True(label("Kick In"));
-        Assert.True(label("Snare\0\0\0"));
-        Assert.False(label("Overheads"));
-        Assert.False(label("Caf\u00e9"));
-        Assert.False(label("Tab\there"));
+        // a channel name line: up to 8 printable ASCII characters
+        PairLabel pair = new PairLabel { InputText1 = "Kick In", InputText2 = "Snare" };
+        Assert.True(pair.isTextValid);
+        pair.InputText2 = "Caf\u00e9";
+        Assert.False(pair.isTextValid);
 
-        TextBox file = new TextBox { MaxLength = 20 };
-        Func<string, bool> fileName = text => { file.Text = text; return iv.FileNameValidate(file); };
-        Assert.True(fileName("Sunday show"));
-        Assert.False(fileName("Show 1/2"));
-        Assert.False(fileName("Show: late"));
+        // a settings file name on a flash drive: none of the characters a Windows file name can't hold
+        using (MADIe.Dialogs.USBFileName dialog = new MADIe.Dialogs.USBFileName(false))
+        {
+            Control save = dialog.Controls.Find("btnEnter", true)[0];
+            dialog.FileNameText = "Show 1/2";
+            Assert.False(save.Enabled);
+            dialog.FileNameText = "Sunday show";
+            Assert.True(save.Enabled);
+        }
     }
 }

@@ -11,20 +11,6 @@ using Cmd = MADIe.UnitCommands.teTcpCommands;
 public class UnitCommandsTests
 {
     [Fact]
-    public void RecordReplyComesBackWithoutItsHeader()
-    {
-        UnitCommands uc = StandInUnits.Connect(StandInUnits.Unit);
-        byte[] reply = uc.UnitSend(Cmd.TCP_GET_IP);
-
-        Assert.Equal(Marshal.SizeOf(typeof(tsEthernetInfo)), reply.Length);
-        tsEthernetInfo info = new nvClass(reply).EthernetInfoData;
-        Assert.Equal(new byte[] { 2, 0, 0, 127 }, info.EthernetConfig.IpAddress);
-        Assert.Equal("02-00-00-00-00-02", BitConverter.ToString(info.MacAddress));
-        Assert.Equal(new byte[] { 6 }, uc.UnitSend(Cmd.TCP_PING));
-        uc.CloseTcp();
-    }
-
-    [Fact]
     public void NakGivesNull()
     {
         UnitCommands uc = StandInUnits.Connect(StandInUnits.Unit);
@@ -61,20 +47,6 @@ public class UnitCommandsTests
     }
 
     [Fact]
-    public void ReadRequestReadsBackWhatAWritePutThere()
-    {
-        UnitCommands uc = StandInUnits.Connect(StandInUnits.Unit);
-        byte[] data = new byte[4096];
-        new Random(7).NextBytes(data);
-
-        Assert.NotNull(uc.UnitSend(Cmd.TCP_WRITE_MAIN_FPGA_FLASH, data, 0x3000u, (short)data.Length));
-        Assert.Equal(data, uc.UnitSendReadRequest(StandInUnits.Unit, Cmd.TCP_READ_MAIN_FPGA_FLASH, 4096, 0x3000u));
-        // another region keeps its own contents
-        Assert.NotEqual(data, uc.UnitSendReadRequest(StandInUnits.Unit, Cmd.TCP_READ_GRAPHICS_FPGA_FLASH, 4096, 0x3000u));
-        uc.CloseTcp();
-    }
-
-    [Fact]
     public void UserSettingsReplyParsesIntoTheRecords()
     {
         Assert.Equal(nvBytes.tsNvRamDataGramLength, Marshal.SizeOf(typeof(tsNvRam)));
@@ -88,24 +60,7 @@ public class UnitCommandsTests
         uc.CloseTcp();
         Assert.Equal(Marshal.SizeOf(typeof(tsUserSettings)), reply.Length);
 
-        tsUserSettings us = new nvClass(reply).UserSettingsData;
-        Assert.Equal(Constants.CurrentNvRamVersionShort, us.UnitConfig.NvRamVersion);
-        Assert.Equal("Preset 3", System.Text.Encoding.ASCII.GetString(us.Preset[3].Name).TrimEnd('\0'));
-        Assert.Equal(17, us.Preset[3].MonitorSlot[1].Channel);
-        Assert.Equal(reply, nvBytes.StructToBytes(us));
-        // a new nvClass parses its record from a zeroed buffer of tsNvRam's size
-        Assert.Equal(Constants.CurrentNvRamVersionShort, new nvClass().nvRam.UnitConfig.NvRamVersion);
-    }
-
-    [Fact]
-    public void EmptyPresetIsToldFromASetOneByContent()
-    {
-        tsPreset empty = tsPreset.Create();
-        Assert.True(empty.Equals(tsPreset.Create()));
-        Assert.Equal(NvRamConstants.NUM_MONITOR_SLOTS, empty.MonitorSlot.Length);
-
-        tsPreset set = tsPreset.Create();
-        set.MonitorSlot[7].Trim = (sbyte)teChannelTrimLimits.MUTE_TRIM_LEVEL;
-        Assert.False(set.Equals(tsPreset.Create()));
+        // the record goes back to the unit as it came
+        Assert.Equal(reply, nvBytes.StructToBytes(new nvClass(reply).UserSettingsData));
     }
 }

@@ -149,14 +149,19 @@ public class UnitJobsTests
             using (ProgramUnderTest program = new ProgramUnderTest())
             {
                 ListView units = ShowUnits(program, 3);
+                bool refused = false;
                 program.AnswerDialog = dialog =>
                 {
+                    // OK is offered only for a usable address
+                    Type(dialog, "txtIPAddress", "127.0.0.300");
+                    refused = !dialog.Controls.Find("btnOK", true).Single().Enabled;
                     Type(dialog, "txtIPAddress", "127.0.0.8");
                     Type(dialog, "txtUnitName", "Moved");
                     return DialogResult.OK;
                 };
                 Select(program, "127.0.0.7");
                 program.Click("btnUnitsConfigIP");
+                Assert.True(refused);
                 Assert.True(program.PumpUntil(() => units.Items.Cast<ListViewItem>().Any(i => i.Text == "127.0.0.8")));
                 ListViewItem moved = units.Items.Cast<ListViewItem>().Single(i => i.SubItems[2].Text == "02-00-00-00-00-07");
                 Assert.Equal(new[] { "127.0.0.8", "Moved" }, new[] { moved.Text, moved.SubItems[1].Text });

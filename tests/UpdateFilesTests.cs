@@ -82,12 +82,13 @@ public class UpdateFilesTests
         File.Copy(Path.Combine(Site, "AMP1-MADIe_MANUAL_V03.06.pdf"), Path.Combine(SettingsFiles.ResourcePath, "AMP1-MADIe_MANUAL_V03.06.pdf"), true);
         using (ProgramUnderTest program = new ProgramUnderTest())
         {
-            Func<System.Diagnostics.Process[]> viewers = () => System.Diagnostics.Process.GetProcesses().Where(IsViewer).ToArray();
-            int before = viewers().Length;
+            int[] before = System.Diagnostics.Process.GetProcesses().Where(IsViewer).Select(p => p.Id).ToArray();
+            Func<System.Diagnostics.Process[]> started = () => System.Diagnostics.Process.GetProcesses().Where(p => IsViewer(p) && !before.Contains(p.Id)).ToArray();
             program.Click("btnManual");
             Assert.DoesNotContain(program.Messages, m => m.StartsWith("Unable to open the file"));
-            Assert.True(program.PumpUntil(() => viewers().Length > before));
-            foreach (System.Diagnostics.Process viewer in viewers())
+            Assert.True(program.PumpUntil(() => started().Length > 0));
+            // only the viewer that this test's click started
+            foreach (System.Diagnostics.Process viewer in started())
                 viewer.Kill();
         }
     }

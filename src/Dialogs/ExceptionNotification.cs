@@ -8,7 +8,7 @@ namespace MADIe.Dialogs
     public class ExceptionNotification
     {
         /// <summary>
-        /// detail, where given, follows the message on its own line.
+        /// MainForm's single-instance check passes a second argument, null.
         /// </summary>
         public void ShowMessage(string key, string detail = null)
         {
@@ -33,8 +33,6 @@ namespace MADIe.Dialogs
                     text = key;
                     break;
             }
-            if (!string.IsNullOrEmpty(detail))
-                text += "\n\n" + detail;
             MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
     }

@@ -8,13 +8,17 @@
 // ip defaults to 127.0.0.2; --bootloader starts it in its bootloader without an application.
 // The PIC image at the application's start address is run when the unit starts its application;
 // an image that begins with the ASCII tag BL-INSTALLER stands for a bootloader installer: running
-// it installs bootloader version Constants.CurrentBlInstallerVersion, erases itself and leaves
-// the unit in its bootloader without an application.
+// it installs a bootloader, erases itself and leaves the unit in its bootloader without an
+// application. An image that begins with the ASCII tag VERSION:xx.yy (after the installer's tag
+// and a space) carries its version: when the unit starts it after a reset, the unit reports that
+// version for its part (the installer's for the bootloader). Without the tag, a part keeps the
+// version that it was started with.
 using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using MADIe;
 using Cmd = MADIe.UnitCommands.teTcpCommands;
@@ -289,12 +293,20 @@ public static class UnitStandIn
         {
             Ethernet.EthernetConfig = PendingEthernet;
             Versions.UnitName = Ethernet.EthernetConfig.UnitName;
+            string tag;
             if (!BootloaderPrepared && HasApplication && RunsInstaller())
             {
                 HasApplication = false;
-                Version(Constants.CurrentBlInstallerVersion, out Versions.BootloaderVersionMsb, out Versions.BootloaderVersionLsb);
+                if ((tag = TaggedVersion(Cmd.TCP_PROGRAM_PIC, Constants.PICProgFlashStart)) != null)
+                    Version(tag, out Versions.BootloaderVersionMsb, out Versions.BootloaderVersionLsb);
             }
             InBootloader = BootloaderPrepared || !HasApplication;
+            if (!InBootloader && (tag = TaggedVersion(Cmd.TCP_PROGRAM_PIC, Constants.PICProgFlashStart)) != null)
+                Version(tag, out Versions.ApplicationVersionMsb, out Versions.ApplicationVersionLsb);
+            if ((tag = TaggedVersion(Cmd.TCP_WRITE_MAIN_FPGA_FLASH, 0)) != null)
+                Version(tag, out Versions.MainFpgaVersionMsb, out Versions.MainFpgaVersionLsb);
+            if ((tag = TaggedVersion(Cmd.TCP_WRITE_GRAPHICS_FPGA_FLASH, 0)) != null)
+                Version(tag, out Versions.GraphicsFpgaVersionMsb, out Versions.GraphicsFpgaVersionLsb);
             BootloaderPrepared = false;
             Resetting = false;
         }
@@ -309,6 +321,16 @@ public static class UnitStandIn
                 return false;
         }
         return true;
+    }
+
+    /// <summary>The version in the tag that begins the image at start, or null where it has none.</summary>
+    static string TaggedVersion(Cmd region, uint start)
+    {
+        byte[] head = new byte[32];
+        for (int i = 0; i < head.Length; i++)
+            head[i] = Memory(region).Read(start + (uint)i);
+        Match tag = Regex.Match(Encoding.ASCII.GetString(head), @"^(BL-INSTALLER )?VERSION:(\d\d\.\d\d)");
+        return tag.Success ? tag.Groups[2].Value : null;
     }
 
     static void Announce()
