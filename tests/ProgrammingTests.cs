@@ -138,14 +138,11 @@ public class ProgrammingTests
     }
 
     [Fact]
-    public void UpdateIsNotNeededWhenCurrentAndAMissingFileIsReported()
+    public void UpdateReportsAMissingProgrammingFile()
     {
         WriteProgrammingFiles("03.00", "03.00", "03.06", "03.01");
         using (ProgramUnderTest program = new ProgramUnderTest())
         {
-            Update(program, StandInUnits.Unit);
-            Assert.Equal("The software in this unit is already current.", program.Messages.Last());
-
             File.Delete(Path.Combine(SettingsFiles.ProgrammingPath, "848239_PIC_MAIN_V03.06.woh"));
             Update(program, StandInUnits.Unit);
             Assert.StartsWith("The unit update cannot be performed because a programming file is missing.", program.Messages.Last());

@@ -314,23 +314,23 @@ public static class UnitStandIn
 
     static bool RunsInstaller()
     {
-        byte[] tag = Encoding.ASCII.GetBytes("BL-INSTALLER");
-        for (int i = 0; i < tag.Length; i++)
-        {
-            if (Memory(Cmd.TCP_PROGRAM_PIC).Read(Constants.PICProgFlashStart + (uint)i) != tag[i])
-                return false;
-        }
-        return true;
+        return Head(Cmd.TCP_PROGRAM_PIC, Constants.PICProgFlashStart).StartsWith("BL-INSTALLER");
     }
 
     /// <summary>The version in the tag that begins the image at start, or null where it has none.</summary>
     static string TaggedVersion(Cmd region, uint start)
     {
+        Match tag = Regex.Match(Head(region, start), @"^(BL-INSTALLER )?VERSION:(\d\d\.\d\d)");
+        return tag.Success ? tag.Groups[2].Value : null;
+    }
+
+    /// <summary>The first 32 bytes of the image at start, as ASCII.</summary>
+    static string Head(Cmd region, uint start)
+    {
         byte[] head = new byte[32];
         for (int i = 0; i < head.Length; i++)
             head[i] = Memory(region).Read(start + (uint)i);
-        Match tag = Regex.Match(Encoding.ASCII.GetString(head), @"^(BL-INSTALLER )?VERSION:(\d\d\.\d\d)");
-        return tag.Success ? tag.Groups[2].Value : null;
+        return Encoding.ASCII.GetString(head);
     }
 
     static void Announce()
