@@ -164,6 +164,7 @@ namespace MADIe.Dialogs
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.CancelButton = this.btnCancel;
+            this.Text = "Configure AMP1-MADIe IP Address";
             this.ClientSize = new Size(284, 214);
             this.ControlBox = false;
             this.Controls.Add(this.chkDHCP);
@@ -174,7 +175,6 @@ namespace MADIe.Dialogs
             this.Name = "UnitConfigureIP";
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = "Configure AMP1-MADIe IP Address";
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -22,7 +22,7 @@ namespace MADIe.Dialogs
         public string ToolBar
         {
             get { return this.Text; }
-            set { this.Text = value; }
+            set { Size client = this.ClientSize; this.Text = value; this.ClientSize = client; }
         }
 
         public string DisplayText

@@ -67,6 +67,7 @@ namespace MADIe.Dialogs
             // 
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
+            this.Text = "Updating Unit";
             this.ClientSize = new Size(384, 76);
             this.ControlBox = false;
             this.Controls.Add(this.lblTitle);
@@ -75,7 +76,6 @@ namespace MADIe.Dialogs
             this.Name = "UpdateFlash";
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = "Updating Unit";
             this.ResumeLayout(false);
         }
     }
