@@ -183,8 +183,9 @@ namespace MADIe
 			}
 
 			bool	success = false;
+			int		attempts = 0;
 
-			while(!success)
+			while(!success && attempts++ < 100)
 			{
 				try
 				{
@@ -213,7 +214,7 @@ namespace MADIe
 				catch
 				{
 					// Note: we have to wait to allow Ralvoria Studio time to finish writing to the file
-					// if it has the file open...
+					// if it has the file open... After about a second the line is not written.
 					success = false;
 					Thread.CurrentThread.Join(10);
 				}
@@ -231,12 +232,13 @@ namespace MADIe
                     {
                         tw.WriteLine(DateTime.Now.ToString("HH:mm:ss:fff") + '\t' + text);
                     }
-
-                    tw.Close();
-                    tw = null;
                 }
                 catch
                 {
+                }
+                finally
+                {
+                    tw.Close();
                 }
             }
 

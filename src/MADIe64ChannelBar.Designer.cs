@@ -1054,7 +1054,7 @@ namespace MADIe
             // pairLabel26
             // 
             this.pairLabel26.InputText1 = "MADI";
-            this.pairLabel26.InputText2 = " 26";
+            this.pairLabel26.InputText2 = "26";
             this.pairLabel26.Location = new System.Drawing.Point(149, 203);
             this.pairLabel26.Margin = new System.Windows.Forms.Padding(0);
             this.pairLabel26.Name = "pairLabel26";

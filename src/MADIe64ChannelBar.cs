@@ -169,87 +169,85 @@ namespace MADIe
         /// </summary>
         public string Channel1LabelTop
         {
-            // Channels 1 to 7 return the text untrimmed, so leading or trailing spaces take up
-            // some of the eight packed bytes in PairNames.
-            get { return pairLabel1.InputText1; }
+            get { return pairLabel1.InputText1.Trim(); }
             set { pairLabel1.InputText1 = value; }
         }
 
         public string Channel1LabelBottom
         {
-            get { return pairLabel1.InputText2; }
+            get { return pairLabel1.InputText2.Trim(); }
             set { pairLabel1.InputText2 = value; }
         }
 
         public string Channel2LabelTop
         {
-            get { return pairLabel2.InputText1; }
+            get { return pairLabel2.InputText1.Trim(); }
             set { pairLabel2.InputText1 = value; }
         }
 
         public string Channel2LabelBottom
         {
-            get { return pairLabel2.InputText2; }
+            get { return pairLabel2.InputText2.Trim(); }
             set { pairLabel2.InputText2 = value; }
         }
 
         public string Channel3LabelTop
         {
-            get { return pairLabel3.InputText1; }
+            get { return pairLabel3.InputText1.Trim(); }
             set { pairLabel3.InputText1 = value; }
         }
 
         public string Channel3LabelBottom
         {
-            get { return pairLabel3.InputText2; }
+            get { return pairLabel3.InputText2.Trim(); }
             set { pairLabel3.InputText2 = value; }
         }
 
         public string Channel4LabelTop
         {
-            get { return pairLabel4.InputText1; }
+            get { return pairLabel4.InputText1.Trim(); }
             set { pairLabel4.InputText1 = value; }
         }
 
         public string Channel4LabelBottom
         {
-            get { return pairLabel4.InputText2; }
+            get { return pairLabel4.InputText2.Trim(); }
             set { pairLabel4.InputText2 = value; }
         }
 
         public string Channel5LabelTop
         {
-            get { return pairLabel5.InputText1; }
+            get { return pairLabel5.InputText1.Trim(); }
             set { pairLabel5.InputText1 = value; }
         }
 
         public string Channel5LabelBottom
         {
-            get { return pairLabel5.InputText2; }
+            get { return pairLabel5.InputText2.Trim(); }
             set { pairLabel5.InputText2 = value; }
         }
 
         public string Channel6LabelTop
         {
-            get { return pairLabel6.InputText1; }
+            get { return pairLabel6.InputText1.Trim(); }
             set { pairLabel6.InputText1 = value; }
         }
 
         public string Channel6LabelBottom
         {
-            get { return pairLabel6.InputText2; }
+            get { return pairLabel6.InputText2.Trim(); }
             set { pairLabel6.InputText2 = value; }
         }
 
         public string Channel7LabelTop
         {
-            get { return pairLabel7.InputText1; }
+            get { return pairLabel7.InputText1.Trim(); }
             set { pairLabel7.InputText1 = value; }
         }
 
         public string Channel7LabelBottom
         {
-            get { return pairLabel7.InputText2; }
+            get { return pairLabel7.InputText2.Trim(); }
             set { pairLabel7.InputText2 = value; }
         }
 

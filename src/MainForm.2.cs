@@ -91,7 +91,7 @@ namespace MADIe
                  if(true == UseIndicators)
                 {
                     progIndPanel = indProgPicBlInstaller;
-                    readIndPanel = indProgPicBlInstaller;
+                    readIndPanel = indReadPicBlInstaller;
                 }
                 fileType = SettingsFiles.fileTypes.PICBlInstaller;
                 if (false == bAlreadyInBootload)
@@ -312,6 +312,12 @@ namespace MADIe
                         }
                     }
 
+                }
+                // A unit that still reports neither operate nor bootload mode (which was just
+                // pushed into operate mode) after the last attempt did not come back running.
+                if (teUnitMode.UNIT_MODE_OPERATE != thisUnitMode && teUnitMode.UNIT_MODE_BOOTLOAD != thisUnitMode)
+                {
+                    bError = true;
                 }
             }
 
@@ -1174,12 +1180,14 @@ namespace MADIe
                     {
                         Logging.WriteToLog("ΞΞ   Failed! to rename file : " + FileDialog.FileName);
                         LogError(ex);
+                        MessageBox.Show("The file could not be renamed.  See the log for details.", "Unable to Rename", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        newFilePath = oldFilePath;
                     }
                     // The list shows the new name with its leading file-number prefix removed.
                     string temp = Path.GetFileNameWithoutExtension(newFilePath);
                     if (temp.StartsWith(FileDialog.Number))
                     {
-                        temp = temp.TrimStart(System.Convert.ToChar(FileDialog.Number));
+                        temp = temp.Substring(FileDialog.Number.Length);
                     }
                     selectedFile.SubItems[1].Text = temp.Trim();
                 }

@@ -267,8 +267,8 @@ namespace MADIe
             Logging.WriteToLog(" Waiting up to 60 seconds for unit to reconnect: " + ip);
 
             int ii = 0;
-            // This loop never contacts the unit: it only repaints progress for 30 passes, giving
-            // the unit a head start on its reset before the reconnect polling below begins.
+            // This loop never contacts the unit: it only repaints progress for 30 passes of 100 ms,
+            // giving the unit a head start on its reset before the reconnect polling below begins.
             for (ii = 0; ii * 100 < 30*100; ii++)
             {
                
@@ -282,6 +282,7 @@ namespace MADIe
                 UnitUpdatingForm.UpdateProgress(Percent);
                 FooterProgressBar.Value = Convert.ToInt32(Percent);
                 Application.DoEvents();
+                Thread.CurrentThread.Join(100);
             }
 
             // Each pass calls UnitIsConnected, which can ping, open a TCP socket and, with a MAC,
@@ -821,6 +822,7 @@ namespace MADIe
             Ping p = new Ping();
 
             if (ip == null) {
+                p.Dispose();
                 return false;
             }
 
@@ -835,6 +837,7 @@ namespace MADIe
                 }
                 catch (Exception)
                 {
+                    p.Dispose();
                     return false;
                 }
 
@@ -846,6 +849,7 @@ namespace MADIe
 
             } //end for
 
+            p.Dispose();
             return connected;
         } //end IcmpPing
 
@@ -1167,8 +1171,8 @@ namespace MADIe
                 indPanel.BackColor = IndicatorOff;
             }
             
-            // Each pass toggles the indicator and pumps messages; SpinWait(100) is only a short
-            // busy-wait, so the total pause is not really the given seconds.
+            // Each pass toggles the indicator, pumps messages and waits 100 ms, so the whole pause
+            // is the given seconds.
             for (int i = 0; i < seconds*10; i++)
             {
               if (indPanel != null)
@@ -1176,7 +1180,7 @@ namespace MADIe
                   indPanel.BackColor = setIndicatorFlash(indPanel.BackColor);
               }
                Application.DoEvents();
-               Thread.SpinWait(100);
+               Thread.CurrentThread.Join(100);
             }
             if (indPanel != null)
             {

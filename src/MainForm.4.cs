@@ -116,10 +116,8 @@ namespace MADIe
         {
             if (this.selDiskDrive.InvokeRequired)
             {
-                // Off the UI thread the Invoke result is thrown away, so callers get an empty
-                // string here and not the selected drive.
-                this.selDiskDrive.Invoke(new USB_DriveSelectedValueDelegate(this.USB_DriveSelectedValue));
-                return "";
+                // Off the UI thread the selected drive is read on the UI thread and handed back.
+                return (string)this.selDiskDrive.Invoke(new USB_DriveSelectedValueDelegate(this.USB_DriveSelectedValue));
             }
             // Keeps only the first two characters of the entry, so "E: Label" becomes "E:". With
             // no item selected, SelectedIndex is -1 and the indexer throws.
@@ -484,6 +482,10 @@ namespace MADIe
             {
                 dlgBulkProg = new BulkProgramming(graphicsPGV, mainPGV, picPGV, picBlPGV);
                 flag = this.FillBulkDataGridView(ref dlgBulkProg);
+                if (flag)
+                {
+                    dlgBulkProg.Dispose();
+                }
             }
             if (!flag)
             {
@@ -564,8 +566,8 @@ namespace MADIe
                         // SetCurPresetSelection expects. A value of 0 gives -1, which matches no
                         // case there and leaves every preset button cleared.
                         string selPresetName = this.GetPresetName(Convert.ToInt16(listeningData[152]) - 1, listeningData);
-                        // Reads the selected row of UnitsView. If nothing is selected, this throws
-                        // and the error is logged as a parsing error.
+                        // Reads the selected row of UnitsView. If nothing is selected, this throws,
+                        // the error is logged as a parsing error and the read fails.
                         this.labelSelectedUnitInfo.Text = "[" + ip + "]  [" + this.UnitsView.SelectedItems[0].SubItems[2].Text + "]    " + this.UnitsView.SelectedItems[0].SubItems[1].Text;
                         this.SetCurPresetSelection(Convert.ToInt16(listeningData[152]) - 1, selPresetName);
                         this.Logging.WriteToLog(" -- Presets received.");
@@ -574,6 +576,7 @@ namespace MADIe
                     {
                         this.Logging.WriteToLog(" -- Preset parsing error.  Details: ");
                         this.LogError(exception);
+                        flag = true;
                     }
                 }
             }

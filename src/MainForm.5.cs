@@ -193,7 +193,7 @@ namespace MADIe
 
                         string TheFileName = TheFileManager.getProgrammingFileName(SettingsFiles.fileTypes.PICSettingsFacility);
 
-                        TheFileManager.Save(FullFacilityConfigFileName, NewSettingsFileData);
+                        ReturnError = TheFileManager.Save(FullFacilityConfigFileName, NewSettingsFileData);
 
                         Logging.WriteToLog("\u00AD\u00AD\u00AD\u2193 Save File: " + FullFacilityConfigFileName);
                     }
@@ -201,6 +201,7 @@ namespace MADIe
                     {
                         Logging.WriteToLog(" -- Configuration save failed: " + System.IO.Path.GetFileName(FullFacilityConfigFileName) + "Details: ");
                         LogError(e);
+                        ReturnError = true;
                     }
                 }
                 else
@@ -256,9 +257,8 @@ namespace MADIe
             SettingsFiles TheSettingsFiles = new SettingsFiles();
 
             // Find any search strings that match.
-            string[] Matches = System.IO.Directory.GetFiles(FcSearchPath, FcSearchString);
-            // Directory.GetFiles above throws if FcSearchPath does not exist, and that exception
-            // is not caught here, so it reaches the caller.
+            // A missing folder has nothing to delete.
+            string[] Matches = System.IO.Directory.Exists(FcSearchPath) ? System.IO.Directory.GetFiles(FcSearchPath, FcSearchString) : null;
             Logging.WriteToLog(" -- Deleting any invalid configuration files.");
 
             //  Delete those files.
@@ -945,6 +945,7 @@ namespace MADIe
             {
                 Logging.WriteToLog(" - Unable to create programming directory on USB drive.  Details: ");
                 LogError(e);
+                ret_val = null;
             }
             #endregion
 

@@ -296,7 +296,11 @@ namespace MADIe
             for (int i = 0; i < aryS.Length; i++)
             {
                 // Takes the second character of each argument, so "-p" or "/p" keeps the
-                // Programming tab. An argument shorter than two characters makes Substring throw.
+                // Programming tab. An argument shorter than two characters is passed over.
+                if (aryS[i].Length < 2)
+                {
+                    continue;
+                }
                 char oC = System.Convert.ToChar(aryS[i].ToLower().Substring(1, 1));
                 switch (oC)
                 {
@@ -390,6 +394,7 @@ namespace MADIe
             Stats = dispGetTcpVersionInfo(null, ref Timeout, true);
             cv.data = Stats;
             cv.ShowDialog(this);
+            cv.Dispose();
             this.Enabled = true;
         }
 

@@ -218,12 +218,15 @@ namespace MADIe
 
 
         /// <summary>
-        /// LoadOptionsDefaults resets brightness and screen saver when the control loads. Any
-        /// brightness and saver values LoadOptions applied before then are replaced.
+        /// LoadOptionsDefaults resets brightness and screen saver when the control loads, unless
+        /// LoadOptions has already applied stored values.
         /// </summary>
         private void Options_Load(object sender, EventArgs e)
         {
-            LoadOptionsDefaults();
+            if (false == options_loaded)
+            {
+                LoadOptionsDefaults();
+            }
 
             //Create the ToolTip
             ToolTip ToolTip1 = new ToolTip();

@@ -177,7 +177,10 @@ namespace MADIe
         {
             int control_addr = int.Parse(this.Tag.ToString()) - 1;
             this.singleLabelPreset.InputText = System.Text.Encoding.ASCII.GetString(tsPreset.Name);
-            this.singleLabelPreset.LabelText = "Current";
+            if (0 == control_addr)
+            {
+                this.singleLabelPreset.LabelText = "Current";
+            }
 
             // The source label is set explicitly below because ValueChanged does not fire when the
             // value is unchanged.

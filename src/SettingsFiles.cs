@@ -315,11 +315,12 @@ namespace MADIe
                     string filever = fname.Substring(fname.Length - 5 - Path.GetExtension(fname).Length, 5);
                     foreach (char c in filever)
                     {
-                        // A non-numeric candidate ends the whole scan and returns the best version
-                        // found so far.
+                        // A non-numeric candidate is skipped: it stands for the best version found
+                        // so far, and the scan goes on with the next file.
                         if (!char.IsDigit(c) && '.' != c)
                         {
-                            return lastref;
+                            filever = lastref;
+                            break;
                         }
                     }
                     try
@@ -633,13 +634,16 @@ namespace MADIe
             uint x;
             uint currentSize = (uint)InData.Length;
             uint newSize = currentSize;
+            bool found = false;
 
-            // Stops once newSize changes, that is at the last non-0xFF byte found from the end.
-            for (x = currentSize - 1; (currentSize == newSize) && (x > 0); x--)
+            // Stops at the last non-0xFF byte found from the end. When every byte is 0xFF the
+            // size is kept.
+            for (x = currentSize; (false == found) && (x > 0); x--)
             {
-                if (InData[x] != 0xFF)
+                if (InData[x - 1] != 0xFF)
                 {
-                    newSize = x + 1; ;
+                    newSize = x;
+                    found = true;
                 }
             }
 
@@ -853,11 +857,12 @@ namespace MADIe
         }
 
         /// <summary>
-        /// segment must contain ':'. Otherwise IndexOf returns -1 and Substring throws.
+        /// Keeps what follows the first ':', without its '_' padding: "DATE:__20240105" gives
+        /// "20240105". A segment without ':' is kept whole, less its padding.
         /// </summary>
         private string RemovePadding(string segment)
         {
-            string value = segment.Substring(segment.IndexOf(':'), segment.Length - segment.IndexOf(':')); //Strip off header     
+            string value = segment.Substring(segment.IndexOf(':') + 1, segment.Length - segment.IndexOf(':') - 1); //Strip off header     
             string value2 = value.TrimStart(new char[] { '_' });  //Strip off leading padding
             value = value2.TrimEnd(new char[] { '_' });  //Strip off trailing padding
             return value;

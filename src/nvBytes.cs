@@ -40,9 +40,14 @@ namespace MADIe
 
             GCHandle h = GCHandle.Alloc(arr, GCHandleType.Pinned);
 
-            Marshal.StructureToPtr(data, h.AddrOfPinnedObject(), false);
-
-            h.Free();
+            try
+            {
+                Marshal.StructureToPtr(data, h.AddrOfPinnedObject(), false);
+            }
+            finally
+            {
+                h.Free();
+            }
 
 
             return arr;

@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using MADIe;
 using Xunit;
@@ -67,5 +68,18 @@ public class ProgramStartTests
             tsPreset preset4 = ((PresetSetup)program.Field("presetSetup4")).data;
             Assert.Equal("Stage mix", Encoding.ASCII.GetString(preset4.Name).TrimEnd('\0'));
         }
+    }
+
+    [Fact]
+    public void LoggingGoesOnWhenTheLogFileCannotBeOpened()
+    {
+        LogFile log = new LogFile(null);
+        string file = log.FileName();
+        Directory.CreateDirectory(file);
+        Thread writer = new Thread(() => log.WriteToLog(" - line")) { IsBackground = true };
+        writer.Start();
+        bool returned = writer.Join(10000);
+        Directory.Delete(file);
+        Assert.True(returned);
     }
 }

@@ -72,6 +72,8 @@ public class ProgrammingTests
             string pic = Path.Combine(SettingsFiles.ProgrammingPath, "848239_PIC_MAIN_V03.06.woh");
             Assert.Equal(393216, new SettingsFiles().Open(pic).Data.Length);
             File.Delete(pic);
+            // the program's link is released, since the unit answers one client at a time
+            SelectWithProgrammingTab(program, StandInUnits.Unit, false);
             UnitCommands uc = StandInUnits.Connect(StandInUnits.Unit);
             Assert.Equal(new byte[] { 0 }, uc.UnitSend(UnitCommands.teTcpCommands.TCP_PIC_IS_IN_BL_MODE));
             uc.CloseTcp();
@@ -126,6 +128,7 @@ public class ProgrammingTests
                 Assert.Equal(new[] { "PIC Bootloader Installer", "PIC Flash", "Graphics Flash", "Main FPGA Flash" }, writes);
 
                 // the unit came back running the versions written, so a second update has nothing to do
+                SelectWithProgrammingTab(program, "127.0.0.10", false);
                 Assert.Equal("03.06 03.00 03.00 03.01", Versions("127.0.0.10"));
                 Update(program, "127.0.0.10");
                 Assert.Equal("The software in this unit is already current.", program.Messages.Last());

@@ -102,13 +102,20 @@ public class SettingsControlsTests
         OptionsMADIe options = new OptionsMADIe();
         options.NvRam = nv;
         options.LoadOptions();
-        // what comes out is what the panel holds, not the record that it is handed
-        tsNvRam other = new nvClass().nvRam;
-        other.UnitConfig.ChannelName = new byte[1536];
-        other.UnitConfig.OutputReclock = 1;
-        options.NvRam = other;
-        other.UnitConfig = options.data;
-        Assert.Equal(expected, nvBytes.StructToBytes(other));
+        using (Form form = new Form())
+        {
+            // the Options tab is first shown after the settings are loaded
+            form.Controls.Add(options);
+            form.Show();
+            Application.DoEvents();
+            // what comes out is what the panel holds, not the record that it is handed
+            tsNvRam other = new nvClass().nvRam;
+            other.UnitConfig.ChannelName = new byte[1536];
+            other.UnitConfig.OutputReclock = 1;
+            options.NvRam = other;
+            other.UnitConfig = options.data;
+            Assert.Equal(expected, nvBytes.StructToBytes(other));
+        }
     }
 
     [Fact]
@@ -143,6 +150,14 @@ public class SettingsControlsTests
         Assert.True(pair.isTextValid);
         pair.InputText2 = "Caf\u00e9";
         Assert.False(pair.isTextValid);
+        // shown without ReadOnly set, a pair offers its boxes, with no label in front of them
+        using (Form form = new Form())
+        {
+            form.Controls.Add(pair);
+            form.Show();
+            Assert.True(pair.Controls.Find("txtInput1Label", false)[0].Visible);
+            Assert.False(pair.Controls.Find("Input1Label", false)[0].Visible);
+        }
 
         // a settings file name on a flash drive: none of the characters a Windows file name can't hold
         using (MADIe.Dialogs.USBFileName dialog = new MADIe.Dialogs.USBFileName(false))

@@ -217,6 +217,7 @@ public class UnitJobsTests
             program.Click("btnSetupSaveFileToPC");
             SettingsFiles.FileObject saved = new SettingsFiles().Open(file);
             Assert.Equal(Constants.CurrentNvRamVersionShort, new nvClass(saved.Data).UserSettingsData.UnitConfig.NvRamVersion);
+            Assert.Equal(System.DateTime.Now.ToString("yyyyMMdd"), saved.Date);
 
             channels.Channel9LabelTop = "Changed";
             program.AnswerDialog = program.ChooseFile("SetupOpenDialog", file);
@@ -270,6 +271,15 @@ public class UnitJobsTests
             program.Click("btnOpenFacilityConfig");
             Assert.StartsWith("The custom facility configuration file could not be used.  The default file was used instead.", program.Messages.Last());
             Assert.NotNull(new SettingsFiles().Open(custom).Data);
+
+            // a file that can't be written is no success
+            File.Delete(custom);
+            Directory.CreateDirectory(custom);
+            program.Click("btnSaveFacilityConfig");
+            Directory.Delete(custom);
+            Assert.Equal("The custom facility configuration file could not be saved.  Please see the log file for details.", program.Messages.Last());
+            program.Click("btnSaveFacilityConfig");
+            Assert.Equal("The custom facility configuration file was saved.", program.Messages.Last());
         }
     }
 

@@ -58,6 +58,7 @@ namespace MADIe.Class
 		{
 			string updateLocation;
 			FileStream writeStream = null;
+			StreamReader reader = null;
 			bool error = false;
 
 			// Make sure the product files go into the right directory so the updater program finds it...
@@ -81,7 +82,7 @@ namespace MADIe.Class
 				request.Credentials = new NetworkCredential("<FTP_USER>", "<FTP_PASSWORD>");
 				request.Method = WebRequestMethods.Ftp.DownloadFile;
 
-				StreamReader reader = new StreamReader(request.GetResponse().GetResponseStream());
+				reader = new StreamReader(request.GetResponse().GetResponseStream());
 
 				writeStream = new FileStream(updateLocation, FileMode.CreateNew);
 
@@ -99,6 +100,10 @@ namespace MADIe.Class
 				if (writeStream != null)
 				{
 					writeStream.Close();
+				}
+				if (reader != null)
+				{
+					reader.Close();
 				}
 			}
 

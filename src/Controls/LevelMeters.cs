@@ -44,6 +44,7 @@ namespace MADIe.Controls
             Assembly ass = Assembly.GetExecutingAssembly();
             Stream xmlStream = ass.GetManifestResourceStream("MADIe.Data.MeterData.xml");
             this.dsLM.ReadXml(xmlStream);
+            xmlStream.Close();
 
             // LoadControlValues must run first: it fills the Segment table and the lists that
             // LoadDefaultScale looks values up in.

@@ -28,6 +28,7 @@ namespace MADIe.Controls
         public PairLabel()
         {
             InitializeComponent();
+            ReadOnly = _readOnly;
         }
 
         /// <summary>

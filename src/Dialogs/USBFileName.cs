@@ -74,7 +74,7 @@ namespace MADIe.Dialogs {
 
         /// <summary>
         /// Save is enabled only for non-blank text that passes FileNameValidate and, under
-        /// ForceRename, differs from the text captured at Load.
+        /// ForceRename, differs, once trimmed as it is saved, from the text captured at Load.
         /// </summary>
         private void txtNameValidate(TextBox tb)
         {
@@ -84,7 +84,7 @@ namespace MADIe.Dialogs {
             {
                 validate = false;
             }
-            if (validate && this.ForceRename && OriginalFilename == txt)
+            if (validate && this.ForceRename && OriginalFilename == txt.Trim())
             {
                 validate = false;
             }

@@ -58,7 +58,11 @@ namespace MADIe.Dialogs
         /// </summary>
         private void UnitLocateIP_Load(object sender, EventArgs e)
         {
-            ToolTip tt = new ToolTip();
+            if (components == null)
+            {
+                components = new Container();
+            }
+            ToolTip tt = new ToolTip(components);
             txtIPAddress.Text = LastValidIp;
             txtIPMask.Text = LastValidMask;
             tt.SetToolTip(txtIPAddress, "Enter an internet protocol address in this field \nto locate a unit on a different sub-network.");
