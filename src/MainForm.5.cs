@@ -490,8 +490,8 @@ namespace MADIe
             try
             {
                 // The Default file is written under the fixed V03.01 name, then copied to the
-                // matching Custom name, replacing any Custom file there. Failures in this block
-                // are only logged, and the method still returns LFCR_RECREATED.
+                // matching Custom name, replacing any Custom file there. A failure in this block
+                // returns LFCR_ERROR.
                 TheFileObject.Save(FileName, SettingsFileData);
                 Logging.WriteToLog("\u00AD\u00AD\u00AD\u2193 Save File: " + FileName);
 
@@ -503,6 +503,7 @@ namespace MADIe
             {
                 Logging.WriteToLog(" -- Unable to save recreated settings files.  Details:");
                 LogError(e);
+                return LoadFacilityConfigResult.LFCR_ERROR;
             }
 
             return LoadFacilityConfigResult.LFCR_RECREATED;
