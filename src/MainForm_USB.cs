@@ -74,7 +74,7 @@ namespace MADIe
                             savFile.Save(FileToSave, nvBytes.StructToBytes(Cfg));
                             CurrentTitle = Path.GetFileNameWithoutExtension(FileToSave);
                             if (CurrentTitle.StartsWith(fileNameDiag.Number))
-                                CurrentTitle = CurrentTitle.TrimStart(Convert.ToChar(fileNameDiag.Number));
+                                CurrentTitle = CurrentTitle.Substring(fileNameDiag.Number.Length);
 
                             CurrentItem.SubItems[1].Text = CurrentTitle.Trim();
                             this.Enabled = true;
